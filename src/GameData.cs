@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using Mono.Xml;
 using System.Text;
-using UnityEngine.Internal;
 using UnityEngine;
 using LitJson;
 

@@ -1,0 +1,132 @@
+// The engine's frame loop, as the stand-in runs it: the objects in play, the lifecycle calls
+// (private methods found by name), Start before a behaviour's first Update, Update and the
+// coroutines each frame, at a fixed 1/30 s of game time per frame. The Player drives it.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	public static class Runtime
+	{
+		internal static readonly List<GameObject> roots = new List<GameObject>();
+		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
+		static readonly HashSet<Behaviour> awoken = new HashSet<Behaviour>();
+		static readonly HashSet<Behaviour> started = new HashSet<Behaviour>();
+		static readonly List<Behaviour> enabled = new List<Behaviour>();
+		internal static bool loading;
+
+		public const float FrameTime = 1f / 30f;
+		public static bool quitRequested;
+		// Set by the Player: loads a scene by name, as the game's own scene change asks.
+		public static Action<string> sceneLoader;
+
+		// True while something is left to run: a coroutine, or a pending Invoke.
+		public static bool Busy
+		{
+			get { return coroutines.Count > 0; }
+		}
+
+		public static IEnumerable<GameObject> Roots
+		{
+			get { return roots.ToArray(); }
+		}
+
+		// Makes the objects built inside it scene content, whose Awake runs once all are made.
+		public static void Load(Action argBuild)
+		{
+			loading = true;
+			List<GameObject> before = new List<GameObject>(roots);
+			try
+			{
+				argBuild();
+			}
+			finally
+			{
+				loading = false;
+			}
+			foreach (GameObject go in roots.ToArray())
+				if (!before.Contains(go) && go.activeInHierarchy) ActiveChanged(go, true);
+		}
+
+		// An object the Player builds from a scene file is scene content.
+		public static void MarkSceneContent(GameObject argObj)
+		{
+			argObj.sceneContent = true;
+		}
+
+		// A tap on the screen: the mouse button is down in the next frame.
+		public static void Tap()
+		{
+			Input.tapFrame = Time.frameCount + 1;
+		}
+
+		public static void Clear()
+		{
+			foreach (GameObject go in roots.ToArray())
+				go.DestroyObject();
+			coroutines.Clear();
+		}
+
+		internal static void Call(Component argComp, string argMethod)
+		{
+			MethodInfo m = null;
+			for (Type t = argComp.GetType(); m == null && t != null && t != typeof(Component); t = t.BaseType)
+				m = t.GetMethod(argMethod, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+			if (m == null) return;
+			try
+			{
+				m.Invoke(argComp, null);
+			}
+			catch (TargetInvocationException e)
+			{
+				Debug.LogException(e.InnerException);
+			}
+		}
+
+		internal static void Enable(Component argComp)
+		{
+			Behaviour b = argComp as Behaviour;
+			if (b == null) return;
+			if (awoken.Add(b)) Call(b, "Awake");
+			if (!b.enabled || b.destroyed || enabled.Contains(b)) return;
+			enabled.Add(b);
+			Call(b, "OnEnable");
+		}
+
+		internal static void Disable(Component argComp)
+		{
+			Behaviour b = argComp as Behaviour;
+			if (b == null || !enabled.Remove(b)) return;
+			Call(b, "OnDisable");
+		}
+
+		internal static void ActiveChanged(GameObject argObj, bool argActive)
+		{
+			foreach (Component c in argObj.components.ToArray())
+			{
+				if (argActive && argObj.activeInHierarchy) Enable(c);
+				if (!argActive) Disable(c);
+			}
+			if (!argActive)
+				foreach (Coroutine co in coroutines.ToArray())
+					if (co.owner.gameObject == argObj) co.Stop();
+			foreach (Transform child in argObj.transform.children.ToArray())
+				if (child.gameObject.activeSelf) ActiveChanged(child.gameObject, argActive);
+		}
+
+		// One frame: game time moves on, then Start, Update and the coroutines that are due.
+		public static void Frame()
+		{
+			Time.Advance(FrameTime);
+			foreach (Behaviour b in enabled.ToArray())
+			{
+				if (!enabled.Contains(b)) continue;
+				if (started.Add(b)) Call(b, "Start");
+				if (enabled.Contains(b)) Call(b, "Update");
+			}
+			foreach (Coroutine co in coroutines.ToArray())
+				if (co.Ready()) co.Step();
+		}
+	}
+}
