@@ -298,7 +298,7 @@ public class eFN_RAID_TIME_SORT : csFunction { }
 public class eFN_OPEN_RAID_REWARD : csFunction { }
 public class eFN_OPEN_DUNGEON_REWARD : csFunction { }
 public class eFN_OPEN_SP_REWARD : csFunction { }
-public class eFN_OPTION_LAUGUAGE : csFunction { }
+public class eFN_OPTION_LAUGUAGE : eFN_LANGUAGE_SELECT { }
 public class eFN_EQU_ITEM_TAKEOFF_POPUP : csFunction { }
 public class eFN_UFO_LEVEL_SELECT : csFunction { }
 public class eFN_LOG_OUT : csFunction { }
@@ -355,9 +355,6 @@ public class eFN_ROULETTE_EVENT : csFunction { }
 public class eFN_NOW_EVENT_BTN : csFunction { }
 public class eFN_HALLOWEEN_EVENT_OPEN : csFunction { }
 public class eFN_KOREAN_EVENT_OPEN : csFunction { }
-public class eFN_TERMS_CHECK : csFunction { }
-public class eFN_TERMS_OK : csFunction { }
-public class eFN_TERMS_CANCLE : csFunction { }
 public class eFN_LOBBY_STATE_HARVEST_EVENT : csFunction { }
 public class eFN_WORLDBOSS_REWARD_LIST_OPENCLOSE : csFunction { }
 public class eFN_WORLDBOSS_LIST_TAB : csFunction { }
@@ -373,7 +370,6 @@ public class eFN_CHOICE_HEROSKILL_INFO : csFunction { }
 public class eFN_CHOICE_HEROSKILL_INFO_CLOSE : csFunction { }
 public class eFN_CHOICE_HEROGET : csFunction { }
 public class eFN_SERVER_SELECT : csFunction { }
-public class eFN_LANGUAGE_SELECT : csFunction { }
 public class eFN_SERVER_LANGUAGE_OK : csFunction { }
 public class eFN_BANNER_MOVE : csFunction { }
 public class eFN_SERVER_CHANGE : csFunction { }

@@ -13,4 +13,20 @@ public partial class csUIMainManager : MonoBehaviour
 		FuntionClassInit();
 		MainUILink = GetComponentInChildren<csUIMain>();
 	}
+
+	/// <summary>
+	/// 버튼이 이름으로 고른 기능을 실행한다.
+	/// </summary>
+	public void RunFunction(string argFunction, csBtn argBtn)
+	{
+		foreach (csFunction function in GetComponents<csFunction>())
+		{
+			if (function.GetType().Name == argFunction)
+			{
+				function.OnFunction(argBtn);
+				return;
+			}
+		}
+		Debug.LogError("no button function " + argFunction);
+	}
 }

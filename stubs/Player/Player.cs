@@ -27,6 +27,7 @@ public static class Player
 			Console.Error.WriteLine("usage: Player SCENE [key=value ...]");
 			return 2;
 		}
+		PlayerPrefs.DeleteAll();
 		foreach (string arg in args.Skip(1))
 		{
 			int eq = arg.IndexOf('=');
@@ -141,9 +142,9 @@ public static class Player
 	// Many components of one base (the buttons' handlers) are told as one count.
 	static Type GroupType(GameObject argObj, Type argType)
 	{
-		Type b = argType.BaseType;
-		if (b == null || b.Assembly != argType.Assembly) return argType;
-		return argObj.GetComponents<Component>().Count(c => b.IsInstanceOfType(c)) > 8 ? b : argType;
+		for (Type b = argType.BaseType; b != null && b.Assembly == argType.Assembly; b = b.BaseType)
+			if (argObj.GetComponents<Component>().Count(c => b.IsInstanceOfType(c)) > 8) return b;
+		return argType;
 	}
 
 	public static void LoadScene(string argName)

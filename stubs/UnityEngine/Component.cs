@@ -19,6 +19,11 @@ namespace UnityEngine
 			return gameObjectValue.GetComponent<T>();
 		}
 
+		public T[] GetComponents<T>()
+		{
+			return gameObjectValue.GetComponents<T>();
+		}
+
 		public T GetComponentInChildren<T>()
 		{
 			return gameObjectValue.GetComponentInChildren<T>();

@@ -77,8 +77,27 @@ namespace UnityEngine
 		}
 	}
 
+	public enum SystemLanguage
+	{
+		Chinese, English, Korean, Thai, ChineseSimplified, ChineseTraditional, Unknown
+	}
+
 	public static class Application
 	{
+		public static SystemLanguage systemLanguage
+		{
+			get
+			{
+				switch (System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName)
+				{
+				case "ko": return SystemLanguage.Korean;
+				case "th": return SystemLanguage.Thai;
+				case "zh": return SystemLanguage.Chinese;
+				default: return SystemLanguage.English;
+				}
+			}
+		}
+
 		public static void Quit()
 		{
 			Runtime.quitRequested = true;

@@ -49,6 +49,12 @@ namespace UnityEngine
 				if (!before.Contains(go) && go.activeInHierarchy) ActiveChanged(go, true);
 		}
 
+		public static string PathOf(GameObject argObj)
+		{
+			Transform p = argObj.transform.parent;
+			return p == null ? argObj.name : PathOf(p.gameObject) + "/" + argObj.name;
+		}
+
 		// An object the Player builds from a scene file is scene content.
 		public static void MarkSceneContent(GameObject argObj)
 		{

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// 버튼: 누르면 효과음을 내고, 프리팹이 정한 버튼 기능(strFunction)을 csUIMainManager 에서 실행한다.
+/// </summary>
+public class csBtn : MonoBehaviour
+{
+	public string strFunction = string.Empty;
+	public string strParameter = string.Empty;
+	public string soundName = "ui_sound_normal_button_fwd";
+
+	void OnClick()
+	{
+		if (soundName != string.Empty)
+			csMusicManager.instance.PlayEffectSound(soundName);
+		csUIMainManager.instance.RunFunction(strFunction, this);
+	}
+}

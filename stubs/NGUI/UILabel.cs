@@ -1,0 +1,31 @@
+// Replacement of the UI plugin's label, the renderer's stand-in: prints
+// "label <path>: <text>" when its text changes while its object is active, or when the object
+// is activated.
+using UnityEngine;
+
+public class UILabel : MonoBehaviour
+{
+	string mText = "";
+
+	public string text
+	{
+		get { return mText; }
+		set
+		{
+			if (value == null) value = "";
+			if (mText == value) return;
+			mText = value;
+			if (gameObject.activeInHierarchy) Print();
+		}
+	}
+
+	void OnEnable()
+	{
+		if (mText != "") Print();
+	}
+
+	void Print()
+	{
+		Debug.Log("label " + Runtime.PathOf(gameObject) + ": " + mText);
+	}
+}
