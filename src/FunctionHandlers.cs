@@ -4,7 +4,6 @@ public class FunN_AUTOCONTROL : csFunction { }
 public class FunN_POPUP_OK : csFunction { }
 public class FunN_POPUP_CANCEL : csFunction { }
 public class FunN_SKIPLOGO : csFunction { }
-public class FunN_LOGIN : csFunction { }
 public class FunN_MAINMENU_START : csFunction { }
 public class FunN_OPTION : csFunction { }
 public class FunN_TEAMSETTING : csFunction { }

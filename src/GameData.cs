@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Text;
 using UnityEngine;
@@ -254,5 +256,115 @@ public class PvPClearData
     {
         bWin = false;
         iAddPoint = 0;
+    }
+}
+
+/// <summary>
+/// 플레이어 데이터. 서버 응답의 테이블(User, Hero, Item, Team, Mail, Mission, Invasion, Event)과 pvp 를
+/// 받는다. 테이블의 줄은 키로 덮어쓰거나 더하고, 팀 테이블은 팀 순서를 새로 만든다.
+/// </summary>
+[Serializable]
+public class GameData
+{
+    public string nickName = string.Empty;
+    public int newMail = 0;
+    public bool b15StepCheck = false;
+    public bool bNewMissionGetReward = false;
+
+    public Dictionary<string, HeroData> heros = new Dictionary<string, HeroData>();
+    public Dictionary<string, ItemData> inven = new Dictionary<string, ItemData>();
+    public Dictionary<string, MailData> mails = new Dictionary<string, MailData>();
+    public Dictionary<string, MissionData> mission = new Dictionary<string, MissionData>();
+    public Dictionary<string, InvasionData> invasion = new Dictionary<string, InvasionData>();
+    public Dictionary<string, EventData> gameEvent = new Dictionary<string, EventData>();
+
+    public List<HeroData> teamOrder0 = new List<HeroData>();
+    public List<HeroData> teamOrder1 = new List<HeroData>();
+    public List<HeroData> teamOrder2 = new List<HeroData>();
+    public List<HeroData> teamOrder3 = new List<HeroData>();
+    public List<HeroData> teamOrder4 = new List<HeroData>();
+    public List<HeroData> teamOrder5 = new List<HeroData>();
+
+    public PVPData pvpData = new PVPData();
+
+    public void ValidJsonMinerVer(JsonData argJson)
+    {
+        if (JsonUtil.IsKey(argJson, "User"))
+            this.nickName = JsonUtil.GetString(argJson["User"], "UID", this.nickName);
+
+        foreach (JsonData row in Rows(argJson, "Hero"))
+            GetOrAdd(this.heros, JsonUtil.GetString(row, "HKey", "")).ValidJson(row);
+        foreach (JsonData row in Rows(argJson, "Item"))
+            GetOrAdd(this.inven, JsonUtil.GetString(row, "IKey", "")).ValidJson(row);
+        foreach (JsonData row in Rows(argJson, "Mail"))
+        {
+            if (!this.mails.ContainsKey(JsonUtil.GetString(row, "MKey", "")))
+                this.newMail++;
+            GetOrAdd(this.mails, JsonUtil.GetString(row, "MKey", "")).ValidJson(row);
+        }
+        foreach (JsonData row in Rows(argJson, "Mission"))
+            GetOrAdd(this.mission, JsonUtil.GetString(row, "MissionNum", "")).ValidJson(row);
+        foreach (JsonData row in Rows(argJson, "Invasion"))
+            GetOrAdd(this.invasion, JsonUtil.GetString(row, "StageNum", "")).ValidJson(row);
+        foreach (JsonData row in Rows(argJson, "Event"))
+            GetOrAdd(this.gameEvent, JsonUtil.GetString(row, "EventNum", "")).ValidJson(row);
+
+        if (JsonUtil.IsKey(argJson, "Team"))
+            SetTeam(Rows(argJson, "Team"));
+
+        this.pvpData.ValidJson(argJson);
+    }
+
+    // 팀 테이블(Team 1~6, Order, HKey, Pos)로 teamOrder0~5 를 순서대로 다시 만든다.
+    void SetTeam(List<JsonData> argRows)
+    {
+        List<HeroData>[] teams = { teamOrder0, teamOrder1, teamOrder2, teamOrder3, teamOrder4, teamOrder5 };
+        foreach (List<HeroData> team in teams)
+            team.Clear();
+
+        argRows.Sort((a, b) => JsonUtil.GetInt32(a, "Order", 0) - JsonUtil.GetInt32(b, "Order", 0));
+        foreach (JsonData row in argRows)
+        {
+            HeroData hero;
+            int team = JsonUtil.GetInt32(row, "Team", 0) - 1;
+            int order = JsonUtil.GetInt32(row, "Order", 0);
+            if (team < 0 || team >= teams.Length || !this.heros.TryGetValue(JsonUtil.GetString(row, "HKey", ""), out hero))
+                continue;
+            switch (team)
+            {
+            case 0: hero.Team0_Order = order; break;
+            case 1: hero.Team1_Order = order; break;
+            case 2: hero.Team2_Order = order; break;
+            case 3: hero.Team3_Order = order; break;
+            case 4: hero.Team4_Order = order; break;
+            case 5: hero.Team5_Order = order; break;
+            }
+            hero.Pos = JsonUtil.GetInt32(row, "Pos", 0);
+            teams[team].Add(hero);
+        }
+    }
+
+    // 테이블의 줄들: "Result" 는 건너뛰고 "0" 에서 멈춘다 (csProtocol.ConvertArrayToJson 과 같은 규칙).
+    static List<JsonData> Rows(JsonData argJson, string argTable)
+    {
+        List<JsonData> rows = new List<JsonData>();
+        if (!JsonUtil.IsKey(argJson, argTable) || !argJson[argTable].IsObject)
+            return rows;
+        foreach (string key in ((IDictionary)argJson[argTable]).Keys)
+        {
+            if (key == "0")
+                break;
+            if (key != "Result" && argJson[argTable][key].IsObject)
+                rows.Add(argJson[argTable][key]);
+        }
+        return rows;
+    }
+
+    static T GetOrAdd<T>(Dictionary<string, T> argTable, string argKey) where T : new()
+    {
+        T value;
+        if (!argTable.TryGetValue(argKey, out value))
+            argTable[argKey] = value = new T();
+        return value;
     }
 }

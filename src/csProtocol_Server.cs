@@ -495,7 +495,7 @@ public partial class csProtocol : MonoBehaviour {
                 if(csSystemData.instance.gameData.teamOrder0.Contains(data))
                 {
                     newOrder = data.Team0_Order;
-                    newPos = data.pop;
+                    newPos = data.Pos;
                 }
                 else
                 {
@@ -507,7 +507,7 @@ public partial class csProtocol : MonoBehaviour {
                 if(csSystemData.instance.gameData.teamOrder1.Contains(data))
                 {
                     newOrder = data.Team1_Order;
-                    newPos = data.pop;
+                    newPos = data.Pos;
                 }
                 else
                 {
@@ -519,7 +519,7 @@ public partial class csProtocol : MonoBehaviour {
                 if(csSystemData.instance.gameData.teamOrder2.Contains(data))
                 {
                     newOrder = data.Team2_Order;
-                    newPos = data.pop;
+                    newPos = data.Pos;
                 }
                 else
                 {
@@ -531,7 +531,7 @@ public partial class csProtocol : MonoBehaviour {
                 if(csSystemData.instance.gameData.teamOrder3.Contains(data))
                 {
                     newOrder = data.Team3_Order;
-                    newPos = data.pop;
+                    newPos = data.Pos;
                 }
                 else
                 {
@@ -543,7 +543,7 @@ public partial class csProtocol : MonoBehaviour {
                 if(csSystemData.instance.gameData.teamOrder4.Contains(data))
                 {
                     newOrder = data.Team4_Order;
-                    newPos = data.pop;
+                    newPos = data.Pos;
                 }
                 else
                 {
@@ -555,7 +555,7 @@ public partial class csProtocol : MonoBehaviour {
                 if(csSystemData.instance.gameData.teamOrder5.Contains(data))
                 {
                     newOrder = data.Team5_Order;
-                    newPos = data.pop;
+                    newPos = data.Pos;
                 }
                 else
                 {

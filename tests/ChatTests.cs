@@ -2,9 +2,6 @@ extern alias chatserver;
 
 using System;
 using System.Collections.Generic;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using Nettention.Proud;
 using UnityEngine;
 using Xunit;
@@ -13,29 +10,10 @@ using Xunit;
 // ERROR_TYPE copies, hence the alias).
 public class ChatTests
 {
-    static int FreePort()
-    {
-        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
-        return port;
-    }
-
-    // Runs frames until argDone holds, for at most 5 s.
-    static void RunUntil(Func<bool> argDone)
-    {
-        for (int i = 0; i < 500 && !argDone(); i++)
-        {
-            Runtime.Frame();
-            Thread.Sleep(10);
-        }
-    }
-
     [Fact]
     public void ChatComesBackAndGuildChatWithoutGuildGivesAnErrorLine()
     {
-        int port = FreePort();
+        int port = Play.FreePort();
         chatserver::ChatServer server = chatserver::ChatServer.Start(port);
         PlayerPrefs.SetString("chat", "127.0.0.1:" + port);
         GameObject go = new GameObject("ChatSystem");
@@ -48,12 +26,12 @@ public class ChatTests
             // 접속 전에는 보내지 않는다
             chat.C2SChat(HostID.HostID_Server, RmiContext.ReliableSend, MSG_TYPE.eNormal, "early", false);
             chat.Connect(42, "kim", "");
-            RunUntil(() => chat.GetNowChannel() != "");
+            Play.RunUntil(() => chat.GetNowChannel() != "");
             Assert.True(chat.IsConnect);
             Assert.Equal("1", chat.GetNowChannel());
 
             chat.C2SChat(HostID.HostID_Server, RmiContext.ReliableSend, MSG_TYPE.eNormal, "hello", false);
-            RunUntil(() => room.Count > 0);
+            Play.RunUntil(() => room.Count > 0);
             ChatData line = Assert.Single(room);
             Assert.Equal("hello", line.strChatMsg);
             Assert.Equal("kim", line.strUserName);
@@ -62,7 +40,7 @@ public class ChatTests
             Assert.True(chat.bChatUIUpdate);
 
             chat.C2SChat(HostID.HostID_Server, RmiContext.ReliableSend, MSG_TYPE.eGuildNormal, "guild", true);
-            RunUntil(() => room.Count > 1);
+            Play.RunUntil(() => room.Count > 1);
             Assert.Equal(2, room.Count);
             Assert.Equal(MSG_TYPE.eSystem, room[1].mChatType);
             Assert.Equal("eNoGuild", room[1].strChatMsg);

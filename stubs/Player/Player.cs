@@ -155,7 +155,7 @@ public static class Player
 			Debug.LogError("scene not found: " + argName);
 			return;
 		}
-		Runtime.Clear();
+		Runtime.Clear(false);
 		Runtime.Load(() =>
 		{
 			foreach (string raw in File.ReadAllLines(file))

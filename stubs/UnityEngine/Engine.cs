@@ -82,8 +82,22 @@ namespace UnityEngine
 		Chinese, English, Korean, Thai, ChineseSimplified, ChineseTraditional, Unknown
 	}
 
+	public static class SystemInfo
+	{
+		public static string deviceUniqueIdentifier
+		{
+			get { return Environment.MachineName; }
+		}
+	}
+
 	public static class Application
 	{
+		// The scene changes at the end of the frame, as the engine does it.
+		public static void LoadLevel(string argName)
+		{
+			Runtime.pendingScene = argName;
+		}
+
 		public static SystemLanguage systemLanguage
 		{
 			get

@@ -12,6 +12,7 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal bool sceneContent;
+		internal bool keep;
 		bool activeSelfValue = true;
 
 		public Transform transform { get; private set; }

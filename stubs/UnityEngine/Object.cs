@@ -52,6 +52,12 @@ namespace UnityEngine
 			if (comp != null) comp.gameObject.RemoveComponent(comp);
 		}
 
+		public static void DontDestroyOnLoad(Object argObj)
+		{
+			GameObject go = argObj as GameObject ?? ((Component)argObj).gameObject;
+			go.transform.root.gameObject.keep = true;
+		}
+
 		public static T FindObjectOfType<T>() where T : Object
 		{
 			foreach (GameObject root in Runtime.roots.ToArray())

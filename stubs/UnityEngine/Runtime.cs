@@ -18,6 +18,7 @@ namespace UnityEngine
 
 		public const float FrameTime = 1f / 30f;
 		public static bool quitRequested;
+		internal static string pendingScene;
 		// Set by the Player: loads a scene by name, as the game's own scene change asks.
 		public static Action<string> sceneLoader;
 
@@ -67,11 +68,12 @@ namespace UnityEngine
 			Input.tapFrame = Time.frameCount + 1;
 		}
 
-		public static void Clear()
+		// Ends the scene: every object but those kept with DontDestroyOnLoad; all with argAll.
+		public static void Clear(bool argAll = true)
 		{
 			foreach (GameObject go in roots.ToArray())
-				go.DestroyObject();
-			coroutines.Clear();
+				if (argAll || !go.keep) go.DestroyObject();
+			if (argAll) coroutines.Clear();
 		}
 
 		internal static void Call(Component argComp, string argMethod)
@@ -133,6 +135,9 @@ namespace UnityEngine
 			}
 			foreach (Coroutine co in coroutines.ToArray())
 				if (co.Ready()) co.Step();
+			string scene = pendingScene;
+			pendingScene = null;
+			if (scene != null) sceneLoader(scene);
 		}
 	}
 }

@@ -34,6 +34,11 @@ namespace UnityEngine
 			if (before != after) Runtime.ActiveChanged(go, after);
 		}
 
+		public Transform root
+		{
+			get { return parentValue == null ? this : parentValue.root; }
+		}
+
 		public int childCount { get { return children.Count; } }
 
 		public Transform GetChild(int argIndex)

@@ -15,6 +15,15 @@ public partial class csUIMainManager : MonoBehaviour
 	}
 
 	/// <summary>
+	/// 우편함 탭을 고르고 목록을 새로 그린다 (로비).
+	/// </summary>
+	public void SetMailTab(int argTab)
+	{
+		csMyMail.instance.SelectTab = argTab;
+		((csLobbyMain)MainUILink)._csMailBox.SetAllNew();
+	}
+
+	/// <summary>
 	/// 버튼이 이름으로 고른 기능을 실행한다.
 	/// </summary>
 	public void RunFunction(string argFunction, csBtn argBtn)

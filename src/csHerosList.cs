@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// 영웅 목록: csMyHeros.herosList 의 순서로 슬롯마다 이름, 팀 설정 중이면 그 팀의 영웅에 표시.
+/// </summary>
+public class csHerosList : MonoBehaviour
+{
+	int iCheckTeam = -1;
+
+	public static List<HeroData> Team(int argTeam)
+	{
+		GameData data = csSystemData.instance.gameData;
+		List<HeroData>[] teams = { data.teamOrder0, data.teamOrder1, data.teamOrder2, data.teamOrder3, data.teamOrder4, data.teamOrder5 };
+		return teams[argTeam];
+	}
+
+	public void ChangeSlots()
+	{
+		List<string> keys = csMyHeros.instance.herosList;
+		for (int i = 0; i < keys.Count; i++)
+		{
+			HeroData hero = csSystemData.instance.gameData.heros[keys[i]];
+			string text = hero.info == null ? hero.keyName : hero.info.name;
+			if (iCheckTeam >= 0 && Team(iCheckTeam).Contains(hero))
+				text += " (team " + (iCheckTeam + 1) + ")";
+			transform.FindChild("Slot" + i.ToString("000")).GetComponent<UILabel>().text = text;
+		}
+	}
+
+	public void OnTeamCheck(int argTeam)
+	{
+		iCheckTeam = argTeam;
+		ChangeSlots();
+	}
+}
