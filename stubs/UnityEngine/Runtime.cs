@@ -14,6 +14,7 @@ namespace UnityEngine
 		static readonly HashSet<Behaviour> awoken = new HashSet<Behaviour>();
 		static readonly HashSet<Behaviour> started = new HashSet<Behaviour>();
 		static readonly List<Behaviour> enabled = new List<Behaviour>();
+		static readonly HashSet<Behaviour> enabledSet = new HashSet<Behaviour>();
 		internal static bool loading;
 
 		public const float FrameTime = 1f / 30f;
@@ -76,11 +77,18 @@ namespace UnityEngine
 			if (argAll) coroutines.Clear();
 		}
 
+		static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo> methods = new Dictionary<KeyValuePair<Type, string>, MethodInfo>();
+
 		internal static void Call(Component argComp, string argMethod)
 		{
-			MethodInfo m = null;
-			for (Type t = argComp.GetType(); m == null && t != null && t != typeof(Component); t = t.BaseType)
-				m = t.GetMethod(argMethod, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+			KeyValuePair<Type, string> key = new KeyValuePair<Type, string>(argComp.GetType(), argMethod);
+			MethodInfo m;
+			if (!methods.TryGetValue(key, out m))
+			{
+				for (Type t = key.Key; m == null && t != null && t != typeof(Component); t = t.BaseType)
+					m = t.GetMethod(argMethod, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+				methods[key] = m;
+			}
 			if (m == null) return;
 			try
 			{
@@ -97,7 +105,7 @@ namespace UnityEngine
 			Behaviour b = argComp as Behaviour;
 			if (b == null) return;
 			if (awoken.Add(b)) Call(b, "Awake");
-			if (!b.enabled || b.destroyed || enabled.Contains(b)) return;
+			if (!b.enabled || b.destroyed || !enabledSet.Add(b)) return;
 			enabled.Add(b);
 			Call(b, "OnEnable");
 		}
@@ -105,7 +113,8 @@ namespace UnityEngine
 		internal static void Disable(Component argComp)
 		{
 			Behaviour b = argComp as Behaviour;
-			if (b == null || !enabled.Remove(b)) return;
+			if (b == null || !enabledSet.Remove(b)) return;
+			enabled.Remove(b);
 			Call(b, "OnDisable");
 		}
 
@@ -129,9 +138,9 @@ namespace UnityEngine
 			Time.Advance(FrameTime);
 			foreach (Behaviour b in enabled.ToArray())
 			{
-				if (!enabled.Contains(b)) continue;
+				if (!enabledSet.Contains(b)) continue;
 				if (started.Add(b)) Call(b, "Start");
-				if (enabled.Contains(b)) Call(b, "Update");
+				if (enabledSet.Contains(b)) Call(b, "Update");
 			}
 			foreach (Coroutine co in coroutines.ToArray())
 				if (co.Ready()) co.Step();
