@@ -1,10 +1,11 @@
 // Replacement of the UI plugin's label, the renderer's stand-in: prints
 // "label <path>: <text>" when its text changes while its object is active, or when the object
-// is activated.
+// is activated. Its font size is what NGUIText measures with.
 using UnityEngine;
 
 public class UILabel : MonoBehaviour
 {
+	public int fontSize = 20;
 	string mText = "";
 
 	public string text
@@ -17,6 +18,12 @@ public class UILabel : MonoBehaviour
 			mText = value;
 			if (gameObject.activeInHierarchy) Print();
 		}
+	}
+
+	// Loads this label's settings into NGUIText, for its measurements.
+	public void UpdateNGUIText()
+	{
+		NGUIText.fontSize = fontSize;
 	}
 
 	void OnEnable()

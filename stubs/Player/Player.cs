@@ -81,9 +81,13 @@ public static class Player
 		case "type":
 			string[] pathText = rest.Split(new[] { ' ' }, 2);
 			GameObject field = Find(pathText[0]);
-			MethodInfo submit = field == null ? null : FindMethod(field, "Submit");
-			if (submit == null) Console.Error.WriteLine("no input field at " + pathText[0]);
-			else submit.Invoke(field.GetComponents<Component>().First(c => c.GetType() == submit.DeclaringType), new object[] { pathText.Length > 1 ? pathText[1] : "" });
+			UIInput input = field == null ? null : field.GetComponents<UIInput>().FirstOrDefault();
+			if (input == null) Console.Error.WriteLine("no input field at " + pathText[0]);
+			else
+			{
+				input.value = pathText.Length > 1 ? pathText[1] : "";
+				input.Submit();
+			}
 			break;
 		case "wait":
 			RunFor(float.Parse(rest, CultureInfo.InvariantCulture));
@@ -99,16 +103,6 @@ public static class Player
 			Console.Error.WriteLine("unknown command: " + argLine);
 			break;
 		}
-	}
-
-	static MethodInfo FindMethod(GameObject argObj, string argName)
-	{
-		foreach (Component c in argObj.GetComponents<Component>())
-		{
-			MethodInfo m = c.GetType().GetMethod(argName, new[] { typeof(string) });
-			if (m != null) return m;
-		}
-		return null;
 	}
 
 	static GameObject Find(string argPath)
@@ -219,6 +213,7 @@ public static class Player
 		return words;
 	}
 
+	// A field value as the prefab would hold it: a list is comma-separated, a linked object is named by its path.
 	static void Set(object argTarget, string argField, string argValue)
 	{
 		if (argTarget is GameObject && argField == "active")
@@ -233,6 +228,7 @@ public static class Player
 		if (type == null) throw new InvalidDataException(t.Name + " has no field " + argField);
 		object value;
 		if (type == typeof(string[])) value = argValue.Split(',');
+		else if (type == typeof(GameObject)) value = Make(argValue);
 		else if (type.IsEnum) value = Enum.Parse(type, argValue);
 		else value = Convert.ChangeType(argValue, type, CultureInfo.InvariantCulture);
 		if (f != null) f.SetValue(argTarget, value);

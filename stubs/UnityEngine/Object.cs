@@ -77,5 +77,14 @@ namespace UnityEngine
 			if (comp != null) return copy.GetComponent(comp.GetType());
 			return copy;
 		}
+
+		public static Object Instantiate(Object argOriginal, Vector3 argPosition, Quaternion argRotation)
+		{
+			Object copy = Instantiate(argOriginal);
+			Transform t = copy is GameObject ? ((GameObject)copy).transform : ((Component)copy).transform;
+			t.position = argPosition;
+			t.rotation = argRotation;
+			return copy;
+		}
 	}
 }
