@@ -277,6 +277,10 @@ public class GameData
     public Dictionary<string, MissionData> mission = new Dictionary<string, MissionData>();
     public Dictionary<string, InvasionData> invasion = new Dictionary<string, InvasionData>();
     public Dictionary<string, EventData> gameEvent = new Dictionary<string, EventData>();
+    // 친구, 보낸 친구 요청, 받은 친구 요청: 상대 UKey -> 닉네임
+    public Dictionary<string, string> myFriend = new Dictionary<string, string>();
+    public Dictionary<string, string> requestFriend = new Dictionary<string, string>();
+    public Dictionary<string, string> receiveFriend = new Dictionary<string, string>();
 
     public List<HeroData> teamOrder0 = new List<HeroData>();
     public List<HeroData> teamOrder1 = new List<HeroData>();

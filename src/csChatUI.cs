@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using System.Xml.Serialization;
 using Nettention.Proud;
 /// <summary>
 /// Chat entry as listed by the UI. bView becomes true once the entry is bound to a slot.
@@ -52,7 +51,7 @@ public class csChatUI : MonoBehaviour {
     GameObject _PopupDisableAdd;
     GameObject _PopupDisableBen;
     UILabel _uilbPopupName;
-    int iMin;
+    int iMin = -1;
     #region UIgRID_SCROLLVIEW
     csUIMainManager UIMain;
     UIGrid _uiGrid;
@@ -159,6 +158,7 @@ public class csChatUI : MonoBehaviour {
             if (csSystem.GTMDateTime().Minute != iMin)
             {
                 DateTime Now = csSystem.GTMDateTime();
+                iMin = Now.Minute;
                 // The "0#" format pads to two digits, so 5 prints as "05"; the layout is
                 // year/month/day, two spaces, then hour:minute.
                 _uilaServerTime.text = Now.Year.ToString() + "/" + Now.Month.ToString("0#") + "/" + Now.Day.ToString("0#") + "  " + Now.Hour.ToString("0#") + ":" + Now.Minute.ToString("0#");
