@@ -270,9 +270,6 @@ public class eFN_LOBBY_STATE_LINESETTING_TAB : csFunction { }
 public class eFN_LOBBY_STATE_LINESETTING_SCENE : csFunction { }
 public class eFN_DAY_DUNGEON_ENEMY_CLICK : csFunction { }
 public class eFN_DAY_DUNGEON_FRIEND_INFO : csFunction { }
-public class eFN_CHAT_OPEN : csFunction { }
-public class eFN_CHAT_CLOSE : csFunction { }
-public class eFN_CHAT_TABCHANGE : csFunction { }
 public class eFN_SKILL_INFO_DAILY : csFunction { }
 public class eFN_DAY_DUNGEON_INFO_CLOSE_AND_BACK : csFunction { }
 public class eFN_UFOINFO : csFunction { }
@@ -336,9 +333,6 @@ public class eFN_OPTION_LOGIN_CHECK : csFunction { }
 public class eFN_SHOW_CHAT_HERO : csFunction { }
 public class eFN_EVOLUTION_CHECK_POPUP : csFunction { }
 public class eFN_NTIMES_AUTO_OFF : csFunction { }
-public class eFN_CHAT_BEN : csFunction { }
-public class eFN_CHAT_POPUP_OPEN : csFunction { }
-public class eFN_CHAT_POPUP_CLOSE : csFunction { }
 public class eFN_RAID_ITEM_SELECTE_TAB : csFunction { }
 public class eFN_ITEM_MAKE : csFunction { }
 public class eFN_LABO_DUNGEON : csFunction { }

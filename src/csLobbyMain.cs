@@ -13,6 +13,7 @@ public class csLobbyMain : csUIMain
 	public csNewMission NewMission;
 	public csMission Mission;
 	public csDayDungeonSelect DayDungeonInfo;
+	public csChatUI _csChatUI;
 
 	SCENE_STATE _LobbyWindowState = SCENE_STATE.STATE_LOBBYMAIN;
 	public SCENE_STATE LobbyWindowState { get { return _LobbyWindowState; } }
@@ -27,6 +28,7 @@ public class csLobbyMain : csUIMain
 		NewMission = transform.FindChild("NewMission").GetComponent<csNewMission>();
 		Mission = transform.FindChild("Mission").GetComponent<csMission>();
 		DayDungeonInfo = transform.FindChild("DayDungeonSelect").GetComponent<csDayDungeonSelect>();
+		_csChatUI = transform.FindChild("Chat").GetComponent<csChatUI>();
 		popupSc.PopupClose();
 	}
 
