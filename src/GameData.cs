@@ -260,7 +260,7 @@ public class PvPClearData
 }
 
 /// <summary>
-/// 플레이어 데이터. 서버 응답의 테이블(User, Hero, Item, Team, Mail, Mission, Invasion, Event)과 pvp 를
+/// 플레이어 데이터. 서버 응답의 테이블(User, Hero, Item, Team, Stage, Mail, Mission, Invasion, Event)과 pvp 를
 /// 받는다. 테이블의 줄은 키로 덮어쓰거나 더하고, 팀 테이블은 팀 순서를 새로 만든다.
 /// </summary>
 [Serializable]
@@ -277,6 +277,7 @@ public class GameData
     public Dictionary<string, MissionData> mission = new Dictionary<string, MissionData>();
     public Dictionary<string, InvasionData> invasion = new Dictionary<string, InvasionData>();
     public Dictionary<string, EventData> gameEvent = new Dictionary<string, EventData>();
+    public Dictionary<string, int> stageRank = new Dictionary<string, int>();     // 깬 스테이지: StageNum → Rank
 
     public List<HeroData> teamOrder0 = new List<HeroData>();
     public List<HeroData> teamOrder1 = new List<HeroData>();
@@ -296,6 +297,8 @@ public class GameData
             GetOrAdd(this.heros, JsonUtil.GetString(row, "HKey", "")).ValidJson(row);
         foreach (JsonData row in Rows(argJson, "Item"))
             GetOrAdd(this.inven, JsonUtil.GetString(row, "IKey", "")).ValidJson(row);
+        foreach (JsonData row in Rows(argJson, "Stage"))
+            this.stageRank[JsonUtil.GetString(row, "StageNum", "")] = JsonUtil.GetInt32(row, "Rank", 0);
         foreach (JsonData row in Rows(argJson, "Mail"))
         {
             if (!this.mails.ContainsKey(JsonUtil.GetString(row, "MKey", "")))

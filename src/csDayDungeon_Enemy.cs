@@ -46,6 +46,7 @@ public class csDayDungeon_Enemy: MonoBehaviour {
 		for (int i = 0 ; i < _EnemyInfo.Length; i++)
 		{
 			_Boss[i].SetActive(false);
+			_Enemy_Off[i].SetActive(true);
 			_EnemyBtn[i].strParameter = string.Empty;
 			_uitxEnemyFace[i].mainTexture = null;
 			_uilbLevel[i].text = string.Empty;
@@ -93,11 +94,10 @@ public class csDayDungeon_Enemy: MonoBehaviour {
 				// cleared it.
 				slotIndex++;
 			}
-			// Bosses and monsters together must not exceed the five slots, or slotIndex runs past
-			// the arrays.
+			// Monsters stop when the five slots are full.
 			for (int i = 0; i < StgName.monsterList.Count;i++)
 			{
-				if(i > 5)
+				if(slotIndex >= 5)
 				{
 					break;
 				}

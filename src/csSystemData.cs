@@ -31,4 +31,26 @@ public class csSystemData : MonoBehaviour
 		ItemInfo info;
 		return gameInfo.items.TryGetValue(argKeyName, out info) ? info : null;
 	}
+
+	// 요일 던전의 스테이지
+	public StageInfo GetWeekStageInfo(string argStageName)
+	{
+		StageInfo info;
+		return gameInfo.stages.TryGetValue(argStageName, out info) ? info : null;
+	}
+
+	// 연구소의 지금 층: 아직 깨지 않은 첫 층 (6001 부터), 모두 깼으면 마지막 층.
+	public StageInfo GetNowLaboStageInfo()
+	{
+		int stage = 6001;
+		while (gameData.stageRank.ContainsKey(stage.ToString()) && gameInfo.stages.ContainsKey((stage + 1).ToString()))
+			stage++;
+		return gameInfo.stages[stage.ToString()];
+	}
+
+	// 지역화 문자열의 "\\n" 을 줄바꿈으로
+	public string LineBreak(string argText)
+	{
+		return argText.Replace("\\n", "\n");
+	}
 }
