@@ -83,7 +83,6 @@ public class eFN_LOBBY_STATE_SHOP_CLOSE : csFunction { }
 public class eFN_LOBBY_STATE_GUILD : csFunction { }
 public class eFN_LOBBY_STATE_HEROS_INVEN : csFunction { }
 public class eFN_LOBBY_STATE_ITEMS_INVEN : csFunction { }
-public class eFN_LOBBY_STATE_DAYDUNGEON : csFunction { }
 public class eFN_LOBBY_STATE_LINESETTING : csFunction { }
 public class eFN_LOBBY_STATE_SBATTLE_SELECT : csFunction { }
 public class eFN_LOBBY_STATE_PVP_INFO : csFunction { }
@@ -107,7 +106,6 @@ public class eFN_DUNGEON_STAGEINFO_CLOSE : csFunction { }
 public class eFN_DUNGEON_READY : csFunction { }
 public class eFN_DUNGEON_ENTER : csFunction { }
 public class eFN_DUNGEON_CHAPTER_LIST_VIEW : csFunction { }
-public class eFN_DAY_DUNGEON_DIFFICULTY_SELECT : csFunction { }
 public class eFN_DAY_DUNGEON_ENTER : csFunction { }
 public class eFN_LOTTO_CLOSE : csFunction { }
 public class eFN_LOTTO_ALL_OPEN : csFunction { }
@@ -301,11 +299,8 @@ public class eFN_OPTION_LAUGUAGE : eFN_LANGUAGE_SELECT { }
 public class eFN_EQU_ITEM_TAKEOFF_POPUP : csFunction { }
 public class eFN_UFO_LEVEL_SELECT : csFunction { }
 public class eFN_LOG_OUT : csFunction { }
-public class eFN_LOBBY_STATE_PROMOTION01 : csFunction { }
 public class eFN_LOBBY_STATE_PVPEVENT : csFunction { }
 public class eFN_WEBVIEW_BTN : csFunction { }
-public class eFN_CLOSE_PROMOTION01 : csFunction { }
-public class eFN_NOSEETODAY_PROMOTION01 : csFunction { }
 public class eFN_STOVE_OPEN_CLOSE : csFunction { }
 public class eFN_COUPON_OPEN : csFunction { }
 public class eFN_COUPON_CLOSE : csFunction { }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 로비 씬의 메인 UI: 닉네임, 창들과 팝업. 한 번에 한 창(LobbyWindowState)이 열린다.
+/// 로비 씬의 메인 UI: 닉네임, 창들과 팝업 (프로모션 팝업도). 한 번에 한 창(LobbyWindowState)이 열린다.
 /// </summary>
 public class csLobbyMain : csUIMain
 {
@@ -13,6 +13,7 @@ public class csLobbyMain : csUIMain
 	public csNewMission NewMission;
 	public csMission Mission;
 	public csDayDungeonSelect DayDungeonInfo;
+	public csPromotion_01 Promotion01;
 
 	SCENE_STATE _LobbyWindowState = SCENE_STATE.STATE_LOBBYMAIN;
 	public SCENE_STATE LobbyWindowState { get { return _LobbyWindowState; } }
@@ -27,6 +28,7 @@ public class csLobbyMain : csUIMain
 		NewMission = transform.FindChild("NewMission").GetComponent<csNewMission>();
 		Mission = transform.FindChild("Mission").GetComponent<csMission>();
 		DayDungeonInfo = transform.FindChild("DayDungeonSelect").GetComponent<csDayDungeonSelect>();
+		Promotion01 = transform.FindChild("Promotion01").GetComponent<csPromotion_01>();
 		popupSc.PopupClose();
 	}
 
@@ -54,5 +56,7 @@ public class csLobbyMain : csUIMain
 			HeroInfo.ReSetStatus();
 		else if (argState == SCENE_STATE.STATE_MAIL)
 			_csMailBox.SetAllNew();
+		else if (argState == SCENE_STATE.STATE_DAY_DUNGEONSELECT)
+			DayDungeonInfo.SetDayEnemy();
 	}
 }
