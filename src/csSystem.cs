@@ -1,15 +1,14 @@
 using System;
 
 /// <summary>
-/// 시스템 시각.
+/// 서버 시각: 로그인 때 맞춘 서버 시계(csSystemData.serverOffMSS)에 서버 시간대를 더한다.
 /// </summary>
 public static class csSystem
 {
-	/// <summary>
-	/// 서버 시계의 지금 (GMT): 기기 시각에 서버와의 차이(csSystemData.serverOffMSS)를 더한다.
-	/// </summary>
+	public static int serverGMTOffset = 9 * 60 * 60;	// 서버 시간대 GMT+9 (한국), 초
+
 	public static DateTime GTMDateTime()
 	{
-		return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(CurrentMillis.Millis + csSystemData.instance.serverOffMSS);
+		return DateTime.UtcNow.AddMilliseconds(csSystemData.instance.serverOffMSS).AddSeconds(serverGMTOffset);
 	}
 }
