@@ -1,11 +1,13 @@
 // Replacement of the UI plugin's label, the renderer's stand-in: prints
 // "label <path>: <text>" when its text changes while its object is active, or when the object
-// is activated.
+// is activated. Its font size and alpha are kept, not drawn.
 using UnityEngine;
 
 public class UILabel : MonoBehaviour
 {
 	string mText = "";
+	public int fontSize = 20;
+	public float alpha = 1f;
 
 	public string text
 	{

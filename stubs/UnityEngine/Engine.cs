@@ -1,5 +1,5 @@
 // Stand-in of the game engine's small services: game time, logging, settings (PlayerPrefs),
-// Application and the system language.
+// random numbers, Application and the system language.
 using System;
 using System.Collections.Generic;
 
@@ -64,6 +64,17 @@ namespace UnityEngine
 		{
 			int n;
 			return int.TryParse(GetString(argKey, null), out n) ? n : argDefault;
+		}
+	}
+
+	public static class Random
+	{
+		static readonly System.Random random = new System.Random();
+
+		// A float between the two ends, as the engine's float Range gives.
+		public static float Range(float argMin, float argMax)
+		{
+			return argMin + (float)random.NextDouble() * (argMax - argMin);
 		}
 	}
 

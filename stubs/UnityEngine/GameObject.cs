@@ -109,6 +109,14 @@ namespace UnityEngine
 			return default(T);
 		}
 
+		public T[] GetComponentsInChildren<T>()
+		{
+			List<T> found = new List<T>(GetComponents<T>());
+			foreach (Transform child in transform.children)
+				if (child.gameObject.activeSelf) found.AddRange(child.gameObject.GetComponentsInChildren<T>());
+			return found.ToArray();
+		}
+
 		// Calls the named method on every behaviour of this object, as the engine's messages do.
 		public void SendMessage(string argMethod)
 		{

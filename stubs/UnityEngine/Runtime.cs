@@ -97,7 +97,8 @@ namespace UnityEngine
 			Behaviour b = argComp as Behaviour;
 			if (b == null) return;
 			if (awoken.Add(b)) Call(b, "Awake");
-			if (!b.enabled || b.destroyed || enabled.Contains(b)) return;
+			// An Awake that hides its own object leaves it disabled, as the engine does.
+			if (!b.enabled || b.destroyed || !b.gameObject.activeInHierarchy || enabled.Contains(b)) return;
 			enabled.Add(b);
 			Call(b, "OnEnable");
 		}

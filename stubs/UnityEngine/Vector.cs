@@ -9,6 +9,8 @@ namespace UnityEngine
 
 		public Vector2(float argX, float argY) { x = argX; y = argY; }
 
+		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
+
 		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
 		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
 
