@@ -73,7 +73,7 @@ public partial class csScenario : MonoBehaviour {
 			"*สะอื้น* T.T"}));
 		yield return StartCoroutine(FunStandEx2("leftend","eunji01",-200));
 		yield return StartCoroutine(FunStandEx2("right","ulsiz00",-200));
-		yield return StartCoroutine(coTalk3("left","default",0,0,new string[]{"ไม่ต้องห่วง คณผู้หญิงอึนจี ฉันจะปกป้องเธอเอง",
+		yield return StartCoroutine(coTalk3("right","default",0,0,new string[]{"ไม่ต้องห่วง คณผู้หญิงอึนจี ฉันจะปกป้องเธอเอง",
 			"",
 			"ไอ้พวกบ้า!\u00A0พวกแกทำให้คุณอึนจีกลัว",
 			"ไสหัวไปจากที่นี่เลย!\u00A0ชิ่ว!"}));		

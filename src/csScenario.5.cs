@@ -477,14 +477,12 @@ public partial class csScenario : MonoBehaviour {
 		yield return StartCoroutine ( WaitInput(2f) );
 		// _exnode_1_5_0_4
 		_exnode_1_5_0_4.AlphaAni(1f,0.3f).SetScale(0.7f,0.7f).ScaleAni(0.4f,0.4f,0.3f);
-		_box.DirectShow(_boxx,_boxy,FunGetTalkName("roll00"),"<Defense>, <Attack, <Control>, <Healing>",string.Empty);
+		_box.DirectShow(_boxx,_boxy,FunGetTalkName("roll00"),"<Defense>, <Attack>, <Control>, <Healing>",string.Empty);
 		
 		yield return StartCoroutine ( Wait(0.3f) );
 		
 		yield return StartCoroutine ( WaitInput(2f) );
-		// _exnode_1_5_0_4
-		_exnode_1_5_0_4.AlphaAni(1f,0.3f).SetScale(0.7f,0.7f).ScaleAni(0.4f,0.4f,0.3f);
-		_box.DirectShow(_boxx,_boxy,FunGetTalkName("roll00"),"into 4 different.",string.Empty);
+		_box.ReTalkEx("into 4 different.",true);
 		
 		yield return StartCoroutine ( Wait(0.3f) );
 		

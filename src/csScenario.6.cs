@@ -271,7 +271,7 @@ public partial class csScenario : MonoBehaviour
         // further down before the next dialogue. Without that reset, every later line in this
         // scene would keep the scream's settings.
         csCutInManager.instance.SetLabelControlAndSpeed(csLabelControl.eControlType.ByChar, 5, 100);
-        csCutInManager.instance.SetLabelDirect("[c80e12]*Shriek*[-]");
+        csCutInManager.instance.SetLabelDirect("[c80e12]*Shriek*[-]", 0, 0, 100);
         yield return StartCoroutine(Wait(1.40f));
         csCutInManager.instance.LabelHide();
         _screambox.AlphaAni(0, 0.15f).ScaleAni(0, 0, 0.15f);
@@ -307,7 +307,7 @@ public partial class csScenario : MonoBehaviour
         yield return StartCoroutine(Fun_1_7_1_MatthewShow(false));
 
         yield return StartCoroutine(FunStandEx2("right", "ulsiz00", 200));
-        yield return StartCoroutine(coTalk3("right", "Matthew", 0, 0, new string[]{"What's a beautiful woman like","her doing in a desolate place","like this?","…Wait, that isn't important.","Hey, you jerk!"}));
+        yield return StartCoroutine(coTalk3("right", "default", 0, 0, new string[]{"What's a beautiful woman like","her doing in a desolate place","like this?","…Wait, that isn't important.","Hey, you jerk!"}));
         yield return StartCoroutine(Fun_1_7_1_MatthewShow(true));
         yield return StartCoroutine(FunStandEx2("rightend", "ulsiz00", 200));
 

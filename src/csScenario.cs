@@ -193,6 +193,7 @@ public partial class csScenario : MonoBehaviour {
 
         // Waits for the player before the character close-ups begin.
         yield return StartCoroutine(WaitInput(1f));
+        node0.AlphaAni(0.2f, 0.2f);
 
         yield return StartCoroutine(FunStandEx2("left", "rockcore", 200f));
         yield return StartCoroutine(coTalk3("left", "default", 0f, 0f, "[0c35ff]*Beep*[-]"));
@@ -331,7 +332,7 @@ public partial class csScenario : MonoBehaviour {
 
         yield return StartCoroutine(FunStandEx2("leftend", "eunji01", -200f));
         yield return StartCoroutine(FunStandEx2("right", "ulsiz00", -200f));
-        yield return StartCoroutine(coTalk3("left", "default", 0f, 0f, "이, 이런! 괜찮습니다. 은지 양. 제가", "지켜드리겠습니다. 야 이놈들아!!", "네놈들 때문에 은지양이 겁에 질렸잖아!", "얼른 썩 꺼지지 못해?! 훠이!"));
+        yield return StartCoroutine(coTalk3("right", "default", 0f, 0f, "이, 이런! 괜찮습니다. 은지 양. 제가", "지켜드리겠습니다. 야 이놈들아!!", "네놈들 때문에 은지양이 겁에 질렸잖아!", "얼른 썩 꺼지지 못해?! 훠이!"));
 
         yield return StartCoroutine(FunStandEx2("rightend", "ulsiz00", -200f));
         yield return StartCoroutine(FunStandEx2("left", "roll00", -200f));
