@@ -2,9 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using System.Xml.Serialization;
-using BuildSetting;
-using ProudNet;
 
 public partial class csScenario : MonoBehaviour {
     /// <summary>

@@ -3,9 +3,7 @@ using System.Collections;
 
 using System.Collections.Generic;
 
-using UnityEngine.UI;
 
-using Nettention.Proud;
 
 public partial class csScenario : MonoBehaviour
 {

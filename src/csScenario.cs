@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Nettention.Proud;
 
 public partial class csScenario : MonoBehaviour {
 
