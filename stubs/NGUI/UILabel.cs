@@ -1,12 +1,13 @@
 // Replacement of the UI plugin's label, the renderer's stand-in: prints
 // "label <path>: <text>" when its text changes while its object is active, or when the object
-// is activated. Its font size is what NGUIText measures with.
+// is activated. Its font size (what NGUIText measures with) and alpha are kept, not drawn.
 using UnityEngine;
 
 public class UILabel : MonoBehaviour
 {
-	public int fontSize = 20;
 	string mText = "";
+	public int fontSize = 20;
+	public float alpha = 1f;
 
 	public string text
 	{

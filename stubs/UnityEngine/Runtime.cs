@@ -105,7 +105,8 @@ namespace UnityEngine
 			Behaviour b = argComp as Behaviour;
 			if (b == null) return;
 			if (awoken.Add(b)) Call(b, "Awake");
-			if (!b.enabled || b.destroyed || !enabledSet.Add(b)) return;
+			// An Awake that hides its own object leaves it disabled, as the engine does.
+			if (!b.enabled || b.destroyed || !b.gameObject.activeInHierarchy || !enabledSet.Add(b)) return;
 			enabled.Add(b);
 			Call(b, "OnEnable");
 		}
