@@ -24,6 +24,15 @@ public partial class csUIMainManager : MonoBehaviour
 	}
 
 	/// <summary>
+	/// 영웅 인벤토리에서 영웅을 고른다: 고른 영웅 키와 영웅 정보 창 (로비). 버튼 없이도 부른다 (튜토리얼).
+	/// </summary>
+	public void HeroInvenSelect(csBtn argBtn, string argHeroKey)
+	{
+		csMyHeros.instance.SelectHeroKey = argHeroKey;
+		((csLobbyMain)MainUILink).HeroInfo.ReSetStatus();
+	}
+
+	/// <summary>
 	/// 버튼이 이름으로 고른 기능을 실행한다.
 	/// </summary>
 	public void RunFunction(string argFunction, csBtn argBtn)

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Proud;
 
 public partial class csUIScenario : MonoBehaviour 
 {

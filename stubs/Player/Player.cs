@@ -213,7 +213,7 @@ public static class Player
 		return words;
 	}
 
-	// A field value as the prefab would hold it: a list is comma-separated, a linked object is named by its path.
+	// A field value as the prefab would hold it: a list is comma-separated, a linked object (or a component on it) is named by its path.
 	static void Set(object argTarget, string argField, string argValue)
 	{
 		if (argTarget is GameObject && argField == "active")
@@ -229,6 +229,7 @@ public static class Player
 		object value;
 		if (type == typeof(string[])) value = argValue.Split(',');
 		else if (type == typeof(GameObject)) value = Make(argValue);
+		else if (typeof(Component).IsAssignableFrom(type)) value = Make(argValue).GetComponent(type);
 		else if (type.IsEnum) value = Enum.Parse(type, argValue);
 		else value = Convert.ChangeType(argValue, type, CultureInfo.InvariantCulture);
 		if (f != null) f.SetValue(argTarget, value);

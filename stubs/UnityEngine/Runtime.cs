@@ -1,6 +1,6 @@
 // The engine's frame loop, as the stand-in runs it: the objects in play, the lifecycle calls
-// (private methods found by name), Start before a behaviour's first Update, Update and the
-// coroutines each frame, at a fixed 1/30 s of game time per frame. The Player drives it.
+// (private methods found by name), Start before a behaviour's first Update, Update, LateUpdate and
+// the coroutines each frame, at a fixed 1/30 s of game time per frame. The Player drives it.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -132,7 +132,7 @@ namespace UnityEngine
 				if (child.gameObject.activeSelf) ActiveChanged(child.gameObject, argActive);
 		}
 
-		// One frame: game time moves on, then Start, Update and the coroutines that are due.
+		// One frame: game time moves on, then Start, Update, LateUpdate and the coroutines that are due.
 		public static void Frame()
 		{
 			Time.Advance(FrameTime);
@@ -142,6 +142,8 @@ namespace UnityEngine
 				if (started.Add(b)) Call(b, "Start");
 				if (enabledSet.Contains(b)) Call(b, "Update");
 			}
+			foreach (Behaviour b in enabled.ToArray())
+				if (enabledSet.Contains(b) && started.Contains(b)) Call(b, "LateUpdate");
 			foreach (Coroutine co in coroutines.ToArray())
 				if (co.Ready()) co.Step();
 			string scene = pendingScene;
