@@ -334,7 +334,6 @@ public class eFN_LABO_DUNGEON : csFunction { }
 public class eFN_LABO_DUNGEON_ENTER : csFunction { }
 public class eFN_ITEM_MAKE_CLOSE : csFunction { }
 public class eFN_LEVELEVENT_CLOSE : csFunction { }
-public class eFN_SCENARIO_REPLAY : csFunction { }
 public class eFN_LEVELEVENT_OPEN : csFunction { }
 public class eFN_AUTOPLAYCHECKBOX : csFunction { }
 public class eFN_CASHBACK_EVENT_CLOSE : csFunction { }
