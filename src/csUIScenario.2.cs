@@ -1525,6 +1525,7 @@ public partial class csUIScenario : MonoBehaviour {
 					
 					Finger.transform.localPosition = new Vector2(95f,-305f);
 					Finger.transform.rotation = Quaternion.Euler(0f,0f,135f);
+					Finger.transform.FindChild("Sprite").gameObject.GetComponent<UISprite>().flip = UIBasicSprite.Flip.Horizontally;
 					
 					TextF2.transform.localPosition = new Vector2(455f,-175f);
 					_uilaText2.text = csSystemData.instance.LineBreak("팀 참가중인 영웅은 진화할 수 없어!");

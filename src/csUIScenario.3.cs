@@ -2069,9 +2069,8 @@ public partial class csUIScenario : MonoBehaviour
 				Circle.transform.localPosition = new Vector2(-75.0f, -440.0f);
 				
 				Finger.transform.localPosition = new Vector2(95.0f, -305.0f);
-				// Flip is not set. Step 0 sets Flip.Horizontally only on its else branch, so after
-				// the jump path the flip is whatever an earlier step left.
 				Finger.transform.rotation = Quaternion.Euler(0, 0, 135.0f);
+				Finger.transform.FindChild("Sprite").gameObject.GetComponent<UISprite>().flip = UIBasicSprite.Flip.Horizontally;
 				
 				TextF2.transform.localPosition = new Vector2(455.0f, -175.0f);
 				

@@ -1703,6 +1703,7 @@ public partial class csUIScenario : MonoBehaviour {
                         this.Finger.transform.localPosition = new Vector2( 95, -305 );          //손가락 모양
 
                         this.Finger.transform.rotation = Quaternion.Euler( new Vector3( 0f, 0f, 135f ) );    //손가락 방향
+                        this.Finger.transform.FindChild( "Sprite" ).gameObject.GetComponent<UISprite>().flip = UIBasicSprite.Flip.Horizontally;
 
                         this.TextF2.transform.localPosition = new Vector2( 455, -175 );             //서포트 텍스트폼 위치 
 

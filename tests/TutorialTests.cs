@@ -12,10 +12,10 @@ public class TutorialTests : IDisposable
         Runtime.Clear();
     }
 
-    static csUIScenario OpenLobby()
+    static csUIScenario OpenLobby(string argLanguage = "English")
     {
         PlayerPrefs.DeleteAll();
-        PlayerPrefs.SetString("language", "English");
+        PlayerPrefs.SetString("language", argLanguage);
         Runtime.sceneLoader = Player.LoadScene;
         Player.LoadScene("Title");
         Player.LoadScene("Lobby");
@@ -57,15 +57,28 @@ public class TutorialTests : IDisposable
         Assert.Equal("Hi~! I'm Roll,\nyour guide to <H.O.T>!", TextF1().transform.Find("TextSprite/TextLabel").GetComponent<UILabel>().text);
     }
 
-    [Fact]
-    public void Chapter10InTheLobbySelectsTheHeroOpensItsInfoAndJumpsToStep1()
+    [Theory]
+    [InlineData("English")]
+    [InlineData("Korean")]
+    [InlineData("Chinese")]
+    [InlineData("Thai")]
+    public void Chapter10InTheLobbyJumpsToStep1AndStep4FlipsTheFinger(string argLanguage)
     {
-        csUIScenario tutorial = OpenLobby();
+        csUIScenario tutorial = OpenLobby(argLanguage);
         csSystemData.instance.gameData.heros["7"] = new HeroData { keyName = "130005" };
         tutorial.SetScenarioChapter(10);
 
         Assert.Equal("7", csMyHeros.instance.SelectHeroKey);
         Assert.Equal(SCENE_STATE.STATE_HERO_INFO, ((csLobbyMain)csUIMainManager.instance.MainUILink).LobbyWindowState);
-        Assert.StartsWith("Lv30 and +5", TextF1().transform.Find("TextSprite/TextLabel").GetComponent<UILabel>().text);
+        Assert.True(TextF1().activeSelf);
+
+        // 말 세 마디 뒤 4 단계: 손가락(+135°)은 뒤집혀 오른쪽 위를 가리킨다.
+        for (int i = 0; i < 3; i++)
+        {
+            Runtime.Tap();
+            Runtime.Frame();
+        }
+        Assert.True(GameObject.Find("Lobby/UIScenario/TextF2").activeSelf);
+        Assert.Equal(UIBasicSprite.Flip.Horizontally, GameObject.Find("Lobby/UIScenario/Finger/Sprite").GetComponent<UISprite>().flip);
     }
 }
