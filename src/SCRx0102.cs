@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using animation;
 
 /// <summary>
 /// Combat script for one character: registers its effects, bullets and sounds, builds skill

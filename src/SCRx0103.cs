@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using animation;
 
 /// <summary>
 /// Combat script for a second character, with the same structure: resources, cameras, a three-hit

@@ -1,5 +1,4 @@
 using System.Collections;
-using JsonFx.Json;
 using UnityEngine;
 
 /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Linq;
 using System.Collections.Generic;
-using System.Runtime.Remoting.Messaging;
 
 /// <summary>
 /// Melee character: each combo hit deals damage directly instead of firing a bullet. Skill slot 1

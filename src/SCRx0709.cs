@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Runtime.Remoting.Messaging;
 
 /// <summary>
 /// Ranged character: the combo fires three bullets. Skill slot 1 runs coSkill3 for attribute 3 and

@@ -129,7 +129,7 @@ public class SCRx0806 : csScrActor
         this.actor.grup.RemoveStep(this.actor.attackStepOrderIndex);
         eSkillCallType _callType = (argIsAuto) ? eSkillCallType.Auto : eSkillCallType.Manual;
 
-        switch(this.actor.attr)
+        switch((eAttr)this.actor.attr)
         {
         case eAttr.Fire:
             {				 
@@ -168,7 +168,7 @@ public class SCRx0806 : csScrActor
         this.actor.grup.RemoveStep(this.actor.attackStepOrderIndex);
         eSkillCallType _callType = (argIsAuto) ? eSkillCallType.Auto : eSkillCallType.Manual;
 
-        switch(this.actor.attr)
+        switch((eAttr)this.actor.attr)
         {
         case eAttr.Fire:
             {

@@ -139,7 +139,7 @@ public class SCRx0807 : csScrActor
         this.actor.grup.RemoveStep(this.actor.attackStepOrderIndex);
         eSkillCallType _callType = (argIsAuto) ? eSkillCallType.Auto : eSkillCallType.Manual;
 
-        switch(this.actor.attr)
+        switch((eAttr)this.actor.attr)
         {
         case eAttr.Fire:
             {				 
@@ -178,7 +178,7 @@ public class SCRx0807 : csScrActor
         this.actor.grup.RemoveStep(this.actor.attackStepOrderIndex);
         eSkillCallType _callType = (argIsAuto) ? eSkillCallType.Auto : eSkillCallType.Manual;
 
-        switch(this.actor.attr)
+        switch((eAttr)this.actor.attr)
         {
         case eAttr.Fire:
             {

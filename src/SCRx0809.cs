@@ -163,7 +163,7 @@ public class SCRx0809 : csScrActor
         this.actor.grup.RemoveStep(this.actor.attackStepOrderIndex);
         eSkillCallType _callType = (argIsAuto) ? eSkillCallType.Auto : eSkillCallType.Manual;
 
-        switch(this.actor.attr)
+        switch((eAttr)this.actor.attr)
         {
         case eAttr.Fire:
             {				 
@@ -198,7 +198,7 @@ public class SCRx0809 : csScrActor
         this.actor.grup.RemoveStep(this.actor.attackStepOrderIndex);
         eSkillCallType _callType = (argIsAuto) ? eSkillCallType.Auto : eSkillCallType.Manual;
 
-        switch(this.actor.attr)
+        switch((eAttr)this.actor.attr)
         {
         case eAttr.Fire:
             {				 

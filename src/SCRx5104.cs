@@ -333,7 +333,7 @@ public class SCRx5104 : csScrActor
         DamageDesc dd = CreateAutoDamageDesc();
         dd.knockback = 0.5f;
         dd.hitStun = 0.3f;
-        dd.heavyLevel = eHeavyLevel.Level21;
+        dd.heavyLevel = (int)eHeavyLevel.Level21;
         Damage(dd);
 
 

@@ -19,4 +19,10 @@ public class csMusicManager : MonoBehaviour
 		lastEffectSound = argName;
 		Debug.Log("sound " + argName);
 	}
+
+	// 스킬 연출의 효과음 (되풀이, 실제 시간 뒤 멈춤, 크기): 장치가 없어 이름만 남긴다.
+	public void PlayEffectSoundEx(string argName, bool loop = false, float afterRealTime = 1f, float argVolume = 0.6f, float argVolume2 = 0.6f)
+	{
+		PlayEffectSound(argName);
+	}
 }

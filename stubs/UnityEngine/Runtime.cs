@@ -2,6 +2,7 @@
 // (private methods found by name), Start before a behaviour's first Update, Update and the
 // coroutines each frame, at a fixed 1/30 s of game time per frame. The Player drives it.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -92,7 +93,9 @@ namespace UnityEngine
 			if (m == null) return;
 			try
 			{
-				m.Invoke(argComp, null);
+				// A Start that is a coroutine runs as one, as the engine does it.
+				IEnumerator routine = m.Invoke(argComp, null) as IEnumerator;
+				if (routine != null && argComp is MonoBehaviour) ((MonoBehaviour)argComp).StartCoroutine(routine);
 			}
 			catch (TargetInvocationException e)
 			{

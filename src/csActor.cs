@@ -1,0 +1,6 @@
+/// <summary>
+/// 전투원의 바탕 (csActor2 가 이어받는다). csCommon 의 진영과 스킬 호출 방식을 csActor.eSkillCallType 으로도 부른다.
+/// </summary>
+public class csActor : csCommon
+{
+}

@@ -1,0 +1,14 @@
+// Stand-in of the game engine's colour: red, green, blue and alpha, 0 to 1.
+namespace UnityEngine
+{
+	public struct Color
+	{
+		public float r, g, b, a;
+
+		public Color(float argR, float argG, float argB) { r = argR; g = argG; b = argB; a = 1; }
+		public Color(float argR, float argG, float argB, float argA) { r = argR; g = argG; b = argB; a = argA; }
+
+		public static Color white { get { return new Color(1, 1, 1); } }
+		public static Color black { get { return new Color(0, 0, 0); } }
+	}
+}
