@@ -151,6 +151,9 @@ public class csActor2 : csActor
 			return;
 		int damage = Math.Max(1, (int)(argAttacker.atk * argDD.damageRate));
 		hp -= damage;
+		// 머리 위에 피해 숫자 (라벨 관리자가 준비를 마친 뒤부터)
+		if (csDamageLabelManager.instance != null && csDamageLabelManager.instance.isAtlasLoad)
+			csDamageLabelManager.instance.CallDamageLabel(csDamageLabel.MakeDamageLabelType(false, false, false), bloc, damage, transform.position + new Vector3(0, 2, 0));
 		if (hp <= 0)
 		{
 			hp = 0;

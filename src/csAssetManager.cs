@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
@@ -16,5 +17,12 @@ public class csAssetManager : MonoBehaviour
 	{
 		argTexture.mainTexture = new Texture();
 		argTexture.mainTexture.name = argInfo.resName;
+	}
+
+	// 번들의 에셋 하나를 argRes 에 읽는다: 그림이 없으면 빈 자리표시.
+	public IEnumerator Load(csRes argRes, string argBundle, string argAsset)
+	{
+		argRes.res = Resources.Load(argAsset, typeof(GameObject));
+		yield break;
 	}
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using static csCommon;
 using System.Collections.Generic;
 /// <summary>
 /// Pooled floating number shown over a fighter. An inactive GameObject marks the label as free, and

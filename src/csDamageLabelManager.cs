@@ -1,4 +1,5 @@
 using UnityEngine;
+using static csCommon;
 using System.Collections;
 using System.Collections.Generic;
 

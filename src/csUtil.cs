@@ -12,4 +12,13 @@ public static class csUtil
 			return argKey;
 		return argKey.Substring(0, argKey.Length - 2);
 	}
+
+	/// <summary>
+	/// argRoot 아래의 점으로 이은 경로 ("2D_GUI.Anchor_C") 의 객체.
+	/// </summary>
+	public static UnityEngine.GameObject GetObjectByFullPath(UnityEngine.GameObject argRoot, string argPath)
+	{
+		UnityEngine.Transform t = argRoot.transform.Find(argPath.Replace('.', '/'));
+		return t == null ? null : t.gameObject;
+	}
 }

@@ -102,4 +102,31 @@ public class BattleTests : IDisposable
         Assert.True(target.isDie);
         Assert.False(target.gameObject.activeSelf);
     }
+
+    [Fact]
+    public void AHitShowsItsDamageNumber()
+    {
+        string output = Play.Scene("Battle", "");
+
+        // 기본 공격 한 번 (배율 1): 공격력 그대로 80, 90 또는 100.
+        Match first = Regex.Match(output, @"label UI/2D_GUI/Anchor_C/BAPanel/BL1: (\d+)");
+        Assert.True(first.Success, output);
+        Assert.Contains(first.Groups[1].Value, new[] { "80", "90", "100" });
+    }
+
+    [Fact]
+    public void DamageLabelTypesFoldTheHitFlags()
+    {
+        Assert.Equal(eDamageLabelType.NormalDamage, csDamageLabel.MakeDamageLabelType(false, false, false));
+        Assert.Equal(eDamageLabelType.BlockCriticalPenetrateDamage, csDamageLabel.MakeDamageLabelType(true, true, true));
+        Assert.Equal(eDamageLabelType.CriticalPenetrateDamage, csDamageLabel.MakeDamageLabelType(true, false, true));
+
+        Assert.True(csDamageLabel.IsCritical(eDamageLabelType.CriticalPenetrateDamage));
+        Assert.True(csDamageLabel.IsPenetrate(eDamageLabelType.CriticalPenetrateDamage));
+        // 막기와 치명이 겹치면 어느 쪽으로도 세지 않는다.
+        Assert.False(csDamageLabel.IsCritical(eDamageLabelType.BlockCriticalDamage));
+        Assert.False(csDamageLabel.IsBlock(eDamageLabelType.BlockCriticalDamage));
+        Assert.True(csDamageLabel.IsDamage(eDamageLabelType.Revenge));
+        Assert.False(csDamageLabel.IsDamage(eDamageLabelType.Heal));
+    }
 }

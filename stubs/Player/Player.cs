@@ -229,6 +229,7 @@ public static class Player
 		object value;
 		if (type == typeof(string[])) value = argValue.Split(',');
 		else if (type == typeof(GameObject)) value = Make(argValue);
+		else if (typeof(Component).IsAssignableFrom(type)) value = Make(argValue).GetComponent(type);
 		else if (type.IsEnum) value = Enum.Parse(type, argValue);
 		else value = Convert.ChangeType(argValue, type, CultureInfo.InvariantCulture);
 		if (f != null) f.SetValue(argTarget, value);

@@ -15,6 +15,8 @@ namespace UnityEngine
 		internal bool keep;
 		bool activeSelfValue = true;
 
+		public int layer;
+
 		public Transform transform { get; private set; }
 		public GameObject gameObject { get { return this; } }
 

@@ -34,6 +34,14 @@ namespace UnityEngine
 			if (before != after) Runtime.ActiveChanged(go, after);
 		}
 
+		// With argWorldPositionStays the object keeps its place in the world, else its local place.
+		public void SetParent(Transform argParent, bool argWorldPositionStays)
+		{
+			Vector3 world = position;
+			SetParent(argParent);
+			if (argWorldPositionStays) position = world;
+		}
+
 		public Transform root
 		{
 			get { return parentValue == null ? this : parentValue.root; }
