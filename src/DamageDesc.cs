@@ -1,7 +1,8 @@
 /// <summary>
 /// 한 번의 타격: 범위 (바라보는 쪽으로 back..front), 피해 배율, 무게 단계, 경직, 밀림, 다운.
+/// 값 형식이라 default(DamageDesc) 로도 만들고, 쓰기 전에 Default() 로 채운다.
 /// </summary>
-public class DamageDesc
+public struct DamageDesc
 {
 	public enum eDamageTag
 	{
@@ -19,11 +20,6 @@ public class DamageDesc
 	public int heavyLevel;
 	public bool isDown;
 	public eDamageTag tag;
-
-	public DamageDesc()
-	{
-		Default();
-	}
 
 	public void Default()
 	{

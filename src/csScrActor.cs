@@ -54,6 +54,7 @@ public abstract class csScrActor : csCommon
 		yield return StartCoroutine(WaitSec(0.3));
 		actor.grup.NextStepAttack();
 		DamageDesc dd = new DamageDesc();
+		dd.Default();
 		dd.back = -1;
 		dd.front = attackLen;
 		Damage(dd);
@@ -244,6 +245,7 @@ public abstract class csScrActor : csCommon
 	protected DamageDesc CreateAutoDamageDesc()
 	{
 		DamageDesc dd = new DamageDesc();
+		dd.Default();
 		dd.back = -1;
 		dd.front = autoLen;
 		dd.damageRate = 2;

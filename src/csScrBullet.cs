@@ -13,7 +13,7 @@ public class csScrBullet : MonoBehaviour
 	public csActor2 owner;
 	public double pos;
 	public float dir;
-	public DamageDesc dd = new DamageDesc();
+	public DamageDesc dd;
 	double flown = 0;
 	List<csActor2> listTargets = new List<csActor2>();
 
@@ -22,6 +22,7 @@ public class csScrBullet : MonoBehaviour
 		owner = argOwner;
 		pos = argPos;
 		dir = argOwner.GetDir();
+		dd.Default();
 		dd.damageRate = argDamageRate;
 		dd.tag = DamageDesc.eDamageTag.BulletAttack;
 		transform.localPosition = new Vector3((float)pos, 1, 0);

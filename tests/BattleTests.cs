@@ -81,6 +81,7 @@ public class BattleTests : IDisposable
         target.scr = target.gameObject.AddComponent<SCRx0101>();
         target.scr.actor = target;
         DamageDesc dd = new DamageDesc();
+        dd.Default();
         dd.hitStun = 0.5;
         dd.knockback = 1;
 
