@@ -1,5 +1,5 @@
-// Replacement of the UI plugin's sprite: the name of the sprite it shows, and its flip
-// (from UIBasicSprite, the base of the plugin's sprites).
+// Replacement of the UI plugin's sprite: the name of the sprite it shows from its atlas, its size,
+// and its flip (from UIBasicSprite, the base of the plugin's sprites).
 using UnityEngine;
 
 public class UIBasicSprite : MonoBehaviour
@@ -12,4 +12,19 @@ public class UIBasicSprite : MonoBehaviour
 public class UISprite : UIBasicSprite
 {
 	public string spriteName = "";
+	public UIAtlas atlas;
+	public int width;
+	public int height;
+
+	// The sprite's data in the atlas: there is no art, so a blank sprite.
+	public UISpriteData GetAtlasSprite()
+	{
+		return new UISpriteData();
+	}
+}
+
+public class UISpriteData
+{
+	public int width;
+	public int height;
 }
