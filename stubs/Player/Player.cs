@@ -150,6 +150,8 @@ public static class Player
 			return;
 		}
 		Runtime.Clear(false);
+		// An object kept from the scene before (DontDestroyOnLoad) is not made a second time.
+		HashSet<string> kept = new HashSet<string>(Runtime.Roots.Select(r => r.name));
 		Runtime.Load(() =>
 		{
 			foreach (string raw in File.ReadAllLines(file))
@@ -157,6 +159,7 @@ public static class Player
 				string line = raw.Trim();
 				if (line.Length == 0 || line.StartsWith("#")) continue;
 				int colon = line.IndexOf(':');
+				if (kept.Contains(line.Substring(0, colon).Trim().Split('/')[0])) continue;
 				GameObject go = Make(line.Substring(0, colon).Trim());
 				List<string> words = Words(line.Substring(colon + 1));
 				if (words.Count == 0) continue;
