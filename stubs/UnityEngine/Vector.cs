@@ -27,6 +27,15 @@ namespace UnityEngine
 		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 		public static Vector3 one { get { return new Vector3(1, 1, 1); } }
 
+		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
+
+		// Unit length; a vector too short to tell a direction becomes zero, as the engine does.
+		public void Normalize()
+		{
+			float m = magnitude;
+			this = m > 1e-5f ? this * (1f / m) : zero;
+		}
+
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
