@@ -4,4 +4,10 @@
 public class csRes
 {
 	public UnityEngine.Object res = null;
+
+	// 번들 없이 Resources 에서 (그림이 없으면 빈 자리표시)
+	public static UnityEngine.Object Load(string argPath)
+	{
+		return UnityEngine.Resources.Load(argPath, typeof(UnityEngine.GameObject));
+	}
 }

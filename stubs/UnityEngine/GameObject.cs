@@ -13,9 +13,11 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool sceneContent;
 		internal bool keep;
+		internal bool asset;
 		bool activeSelfValue = true;
 
 		public int layer;
+		public string tag = "Untagged";
 
 		public Transform transform { get; private set; }
 		public GameObject gameObject { get { return this; } }
@@ -140,6 +142,29 @@ namespace UnityEngine
 			return null;
 		}
 
+		// The first active object with that tag.
+		public static GameObject FindWithTag(string argTag)
+		{
+			foreach (GameObject root in Runtime.roots.ToArray())
+			{
+				GameObject found = root.FindTagged(argTag);
+				if (found != null) return found;
+			}
+			return null;
+		}
+
+		GameObject FindTagged(string argTag)
+		{
+			if (!activeInHierarchy) return null;
+			if (tag == argTag) return this;
+			foreach (Transform child in transform.children.ToArray())
+			{
+				GameObject found = child.gameObject.FindTagged(argTag);
+				if (found != null) return found;
+			}
+			return null;
+		}
+
 		internal void DestroyObject()
 		{
 			if (destroyed) return;
@@ -176,7 +201,8 @@ namespace UnityEngine
 					}
 				}
 			}
-			copy.activeSelfValue = activeSelfValue;
+			// A loaded asset waits inactive; its copy is active, as a prefab saved active gives.
+			copy.activeSelfValue = activeSelfValue || asset;
 			if (copy.activeInHierarchy) Runtime.ActiveChanged(copy, true);
 			return copy;
 		}

@@ -78,6 +78,11 @@ namespace UnityEngine
 			return copy;
 		}
 
+		public static T Instantiate<T>(T argOriginal) where T : Object
+		{
+			return (T)Instantiate((Object)argOriginal);
+		}
+
 		public static Object Instantiate(Object argOriginal, Vector3 argPosition, Quaternion argRotation)
 		{
 			Object copy = Instantiate(argOriginal);

@@ -29,6 +29,7 @@ namespace UnityEngine
 			}
 			GameObject go = new GameObject(name);
 			go.sceneContent = true;
+			go.asset = true;
 			go.SetActive(false);
 			return go;
 		}
