@@ -80,6 +80,12 @@ public class csBattleManager : MonoBehaviour
 			alive[i].SetIdle();
 		}
 		Debug.Log("battle end: " + winner + " wins (" + Names(winner) + ") in " + Time.time.ToString("F1") + " s");
+		// 이기면 스테이지의 보상을 결과 화면에
+		if (winner == eBlocType.Me)
+		{
+			csStage.instance.SetStageClearData();
+			csResultManager.instance.Valid();
+		}
 	}
 
 	string Names(eBlocType argBloc)

@@ -213,7 +213,7 @@ public static class Player
 		return words;
 	}
 
-	// A field value as the prefab would hold it: a list is comma-separated, a linked object (or a component on it) is named by its path.
+	// A field value as the prefab would hold it: a list (of words or of objects) is comma-separated, a linked object (or a component on it) is named by its path.
 	static void Set(object argTarget, string argField, string argValue)
 	{
 		if (argTarget is GameObject && argField == "active")
@@ -228,6 +228,7 @@ public static class Player
 		if (type == null) throw new InvalidDataException(t.Name + " has no field " + argField);
 		object value;
 		if (type == typeof(string[])) value = argValue.Split(',');
+		else if (type == typeof(GameObject[])) value = argValue.Split(',').Select(Make).ToArray();
 		else if (type == typeof(GameObject)) value = Make(argValue);
 		else if (typeof(Component).IsAssignableFrom(type)) value = Make(argValue).GetComponent(type);
 		else if (type.IsEnum) value = Enum.Parse(type, argValue);
