@@ -67,7 +67,6 @@ public class FunN_BATTLE_RESUME : csFunction { }
 public class FunN_LOBBYSCENE : csFunction { }
 public class FunN_SKILLCOMBO_REMOVE : csFunction { }
 public class FunN_RESULT_SKIP : csFunction { }
-public class FunN_RESULT_REPLAY : csFunction { }
 public class FunN_RESULT_NEXTDUNGEON : csFunction { }
 public class FunN_RESULT_DUNGEONSELECT : csFunction { }
 public class FunN_LOBBY_HERO_SELL : csFunction { }
