@@ -7,7 +7,6 @@ public class FunN_SKIPLOGO : csFunction { }
 public class FunN_MAINMENU_START : csFunction { }
 public class FunN_OPTION : csFunction { }
 public class FunN_TEAMSETTING : csFunction { }
-public class FunN_MISSION : csFunction { }
 public class FunN_RANKING : csFunction { }
 public class FunN_PVP : csFunction { }
 public class FunN_CUBEFUSION : csFunction { }
@@ -51,7 +50,6 @@ public class FunN_LOBBY_WINDOW_STATE_INVENTORY_COMICSCUBE_UPGRADE : csFunction {
 public class FunN_LOBBY_WINDOW_STATE_INVENTORY_COMICSCUBE_SYNTHESIS : csFunction { }
 public class FunN_LOBBY_WINDOW_STATE_INVENTORY_WEAREQUIP_INFO : csFunction { }
 public class FunN_LOBBY_WINDOW_STATE_INVENTORY_WEARCOMICSCUBE_INFO : csFunction { }
-public class FunN_LOBBY_HEROSELECT : csFunction { }
 public class FunN_LOBBY_HERO_UPGRADESTART : csFunction { }
 public class FunN_LOBBY_HERO_SYNTHESISSTART : csFunction { }
 public class eFN_HERO_TRANS_START : csFunction { }
@@ -69,18 +67,15 @@ public class FunN_SKILLCOMBO_REMOVE : csFunction { }
 public class FunN_RESULT_SKIP : csFunction { }
 public class FunN_RESULT_NEXTDUNGEON : csFunction { }
 public class FunN_RESULT_DUNGEONSELECT : csFunction { }
-public class FunN_LOBBY_HERO_SELL : csFunction { }
 public class eFN_SHOP_PRESENT_BUY : csFunction { }
 public class eFN_SHOP_RUBY_G_GET : csFunction { }
 public class eFN_SHOP_RUBY_G_REWARD_INFO : csFunction { }
 public class eFN_SHOP_RUBY_G_REWARD_DETAIL_OPEN : csFunction { }
 public class eFN_SHOP_RUBY_G_REWARD_DETAIL_CLOSE : csFunction { }
 public class FunN_FRIENDSORT : csFunction { }
-public class eFN_LOBBY_STATE_MAIL : csFunction { }
 public class eFN_LOBBY_STATE_SHOP : csFunction { }
 public class eFN_LOBBY_STATE_SHOP_CLOSE : csFunction { }
 public class eFN_LOBBY_STATE_GUILD : csFunction { }
-public class eFN_LOBBY_STATE_HEROS_INVEN : csFunction { }
 public class eFN_LOBBY_STATE_ITEMS_INVEN : csFunction { }
 public class eFN_LOBBY_STATE_LINESETTING : csFunction { }
 public class eFN_LOBBY_STATE_SBATTLE_SELECT : csFunction { }
@@ -92,7 +87,6 @@ public class eFN_SHOP_TAB_SELECT : csFunction { }
 public class eFN_SHOP_PACKAGE_TAB_SELECT : csFunction { }
 public class eFN_HERO_LOCK : csFunction { }
 public class eFN_HERO_TEAM_ALL_OUT : csFunction { }
-public class eFN_TEAM_LEADER_CHANGE : csFunction { }
 public class eFN_LINE_SETTING_LINE_SEL : csFunction { }
 public class eFN_LINE_SETTING_LINE_UPGRADE : csFunction { }
 public class eFN_LINE_SETTING_LINE_SKILL_BUY : csFunction { }
@@ -110,13 +104,11 @@ public class eFN_LOTTO_CLOSE : csFunction { }
 public class eFN_LOTTO_ALL_OPEN : csFunction { }
 public class eFN_MAIL_TAB_SELECT : csFunction { }
 public class eFN_MAIL_TAB_ALL_GET : csFunction { }
-public class eFN_MAIL_PRESENT_GET : csFunction { }
 public class eFN_RIVAL_HERO_CHOICE : csFunction { }
 public class eFN_MAIN_HERO_CHOICE : csFunction { }
 public class eFN_FunN_MAILREV_BTN : csFunction { }
 public class eFN_MISSION_TAB_SELECT : csFunction { }
 public class eFN_MISSION_PRESENT_GET_LIST : csFunction { }
-public class eFN_MISSION_PRESENT_GET : csFunction { }
 public class eFN_DICTIONARY_TAB_SELECT : csFunction { }
 public class eFN_DICTIONARY_HERO_SELECT : csFunction { }
 public class eFN_DICTIONARY_HEROViEW_OPEN : csFunction { }
@@ -152,8 +144,6 @@ public class eFN_ITEMUPGRADE_VIEW_TYPE : csFunction { }
 public class eFN_ITEMUPGRADE_TYPE_SELECT : csFunction { }
 public class eFN_STORAGE_SELECT : csFunction { }
 public class eFN_TEAM_HERO_INFO : csFunction { }
-public class eFN_TEAM_INPUT : csFunction { }
-public class eFN_TEAM_OUT : csFunction { }
 public class eFN_HERO_INVEN_EXPANSION : csFunction { }
 public class eFN_CUBEPIECE_COMBINE : csFunction { }
 public class eFN_OPEN_WINDOW_HERO_UPGRADE : csFunction { }

@@ -3,6 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// 영웅 목록: csMyHeros.herosList 의 순서로 슬롯마다 이름, 팀 설정 중이면 그 팀의 영웅에 표시.
+/// 슬롯의 버튼 파라미터는 영웅 키.
 /// </summary>
 public class csHerosList : MonoBehaviour
 {
@@ -24,8 +25,11 @@ public class csHerosList : MonoBehaviour
 			string text = hero.info == null ? hero.keyName : hero.info.name;
 			if (iCheckTeam >= 0 && Team(iCheckTeam).Contains(hero))
 				text += " (team " + (iCheckTeam + 1) + ")";
-			transform.FindChild("Slot" + i.ToString("000")).GetComponent<UILabel>().text = text;
+			Transform slot = transform.FindChild("Slot" + i.ToString("000"));
+			slot.GetComponent<csBtn>().strParameter = keys[i];
+			slot.GetComponent<UILabel>().text = text;
 		}
+		csUtil.ShowSlots(transform, keys.Count);
 	}
 
 	public void OnTeamCheck(int argTeam)

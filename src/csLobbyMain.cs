@@ -58,6 +58,8 @@ public class csLobbyMain : csUIMain
 			HeroInfo.ReSetStatus();
 		else if (argState == SCENE_STATE.STATE_MAIL)
 			_csMailBox.SetAllNew();
+		else if (argState == SCENE_STATE.STATE_MISSION)
+			Mission.SetAllNew();
 		else if (argState == SCENE_STATE.STATE_DAY_DUNGEONSELECT)
 			DayDungeonInfo.SetDayEnemy();
 	}

@@ -60,6 +60,7 @@ public partial class csProtocol : MonoBehaviour {
 		case "MailRecv":		ResultMailRecv(data); break;
 		case "MissionClear":	ResultMissionClear(data); break;
 		case "TeamChange":		ResultTeamChange(data); break;
+		case "HeroSell":		ResultHeroSell(data); break;
 		case "DailyDungeon":	ResultDayDungeonInfo(data); break;
 		case "Shop":			ResultShopInfo(data); break;
 		case "Item":			SetItemInfo(data); break;
@@ -99,6 +100,25 @@ public partial class csProtocol : MonoBehaviour {
 		SetGameDataInfo(data);
 
 		StartCoroutine(coConnectProcess());
+	}
+
+	/// <summary>
+	/// 영웅 판매 응답: 판 영웅(HKey)을 지운다. 테이블 줄은 덮어쓰기만 하므로 응답이 그 키를 알린다.
+	/// 로비의 영웅 창에서 팔았으면 영웅 인벤토리를 새로 연다.
+	/// </summary>
+	public void ResultHeroSell(JsonData data)
+	{
+		if (JsonUtil.GetInt32(data, "Result", 0) != 1)
+			return;
+		csSystemData.instance.gameData.heros.Remove(JsonUtil.GetString(data, "HKey", string.Empty));
+		SetGameDataInfo(data);
+
+		csMainUI = FindObjectOfType<csUIMainManager>();
+		if (csMainUI.SceneType != SCENE_TYPE.SCENE_LOBBY)
+			return;
+		csLobbyMain lobbyMain = (csLobbyMain)csMainUI.MainUILink;
+		if (lobbyMain.LobbyWindowState == SCENE_STATE.STATE_HERO_INFO || lobbyMain.LobbyWindowState == SCENE_STATE.STATE_HEROS_INVEN)
+			lobbyMain.SetLobbyWindow(SCENE_STATE.STATE_HEROS_INVEN);
 	}
 
 	IEnumerator coConnectProcess()

@@ -14,6 +14,19 @@ public static class csUtil
 	}
 
 	/// <summary>
+	/// 목록 창의 칸 "Slot000", "Slot001" ...: 앞의 argCount 칸만 켠다.
+	/// </summary>
+	public static void ShowSlots(UnityEngine.Transform argList, int argCount)
+	{
+		foreach (UnityEngine.Transform slot in argList)
+		{
+			int index;
+			if (slot.gameObject.name.StartsWith("Slot") && int.TryParse(slot.gameObject.name.Substring(4), out index))
+				slot.gameObject.SetActive(index < argCount);
+		}
+	}
+
+	/// <summary>
 	/// argRoot 아래의 점으로 이은 경로 ("2D_GUI.Anchor_C") 의 객체.
 	/// </summary>
 	public static UnityEngine.GameObject GetObjectByFullPath(UnityEngine.GameObject argRoot, string argPath)
