@@ -190,6 +190,7 @@ public partial class csProtocol : MonoBehaviour {
     public void ResultMissionClear(JsonData data)
     {
         Debug2.Log("Success MissionClear");
+        bMissionResultAnswer = true;    // 응답이 왔다: 일찍 끝나는 길("Mission" 이 정수, "0" 줄)에서도 다음 클리어를 받는다
 
         SetGameDataInfo(data);
 
@@ -595,8 +596,8 @@ public partial class csProtocol : MonoBehaviour {
 
     public void MissionClear(int ClearMissionNum, int iChoiceNum)
     {
-        // One clear request in flight at a time. ResultMissionClear sets the flag again on its
-        // reload path, its new-mission path and its normal end.
+        // One clear request in flight at a time. ResultMissionClear sets the flag again as soon as
+        // a reply comes.
         if(!bMissionResultAnswer)
         {
             return;

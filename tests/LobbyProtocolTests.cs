@@ -105,4 +105,35 @@ public class LobbyProtocolTests
             server.Stop();
         }
     }
+
+    static void Clear(csProtocol argProtocol, int argMission)
+    {
+        argProtocol.MissionClear(argMission, 0);
+        Play.RunUntil(() => argProtocol.bMissionResultAnswer);
+    }
+
+    // 새 미션(로비에서), 다시 받기(없는 미션), 끝난 미션("Mission": 0)의 응답 뒤에도 다음 클리어가 간다.
+    [Fact]
+    public void MissionClearAnswersAgainAfterEveryKindOfReply()
+    {
+        int port = Play.FreePort();
+        GameServer server = GameServer.Start(port);
+        try
+        {
+            csProtocol protocol = LogIn(port);
+            Clear(protocol, 1010001);
+            Assert.Equal("1010001: Gold x500", GameObject.Find("Lobby/NewMission").GetComponent<UILabel>().text);
+            Clear(protocol, 999);
+            Play.RunUntil(() => Data.mission.Count == 2);
+            Clear(protocol, 1010002);
+            Clear(protocol, 1010002);
+            Clear(protocol, 1010001);
+            Assert.Equal(3, Data.mission["1010001"].MissionStep);
+        }
+        finally
+        {
+            Runtime.Clear();
+            server.Stop();
+        }
+    }
 }
