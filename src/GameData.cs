@@ -322,10 +322,21 @@ public class GameData
         this.pvpData.ValidJson(argJson);
     }
 
+    // 팀 번호(0~5)의 순서 목록.
+    public List<HeroData> TeamOrder(int argTeam)
+    {
+        return Teams()[argTeam];
+    }
+
+    List<HeroData>[] Teams()
+    {
+        return new List<HeroData>[] { teamOrder0, teamOrder1, teamOrder2, teamOrder3, teamOrder4, teamOrder5 };
+    }
+
     // 팀 테이블(Team 1~6, Order, HKey, Pos)로 teamOrder0~5 를 순서대로 다시 만든다.
     void SetTeam(List<JsonData> argRows)
     {
-        List<HeroData>[] teams = { teamOrder0, teamOrder1, teamOrder2, teamOrder3, teamOrder4, teamOrder5 };
+        List<HeroData>[] teams = Teams();
         foreach (List<HeroData> team in teams)
             team.Clear();
 

@@ -37,7 +37,7 @@ public class csHeroInfo : MonoBehaviour
 		HeroData hero = csMyHeros.instance.SelectHeroData;
 		bool bInTeam = false;
 		for (int i = 0; i < 6; i++)
-			bInTeam |= csHerosList.Team(i).Contains(hero);
+			bInTeam |= csSystemData.instance.gameData.TeamOrder(i).Contains(hero);
 		transform.FindChild("InTeam").gameObject.SetActive(bInTeam);
 	}
 }

@@ -26,7 +26,7 @@ public class csHerosInven : MonoBehaviour
 	{
 		iSelectTeam = argTeam;
 		List<string> names = new List<string>();
-		foreach (HeroData hero in csHerosList.Team(argTeam))
+		foreach (HeroData hero in csSystemData.instance.gameData.TeamOrder(argTeam))
 			names.Add(hero.info == null ? hero.keyName : hero.info.name);
 		transform.FindChild("TeamSlots").GetComponent<UILabel>().text = string.Join(", ", names.ToArray());
 	}
@@ -34,6 +34,6 @@ public class csHerosInven : MonoBehaviour
 	// 팀의 영웅 수 / 5.
 	public void SetSPoint()
 	{
-		transform.FindChild("SPoint").GetComponent<UILabel>().text = csHerosList.Team(iSelectTeam).Count + "/5";
+		transform.FindChild("SPoint").GetComponent<UILabel>().text = csSystemData.instance.gameData.TeamOrder(iSelectTeam).Count + "/5";
 	}
 }

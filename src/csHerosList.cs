@@ -9,13 +9,6 @@ public class csHerosList : MonoBehaviour
 {
 	int iCheckTeam = -1;
 
-	public static List<HeroData> Team(int argTeam)
-	{
-		GameData data = csSystemData.instance.gameData;
-		List<HeroData>[] teams = { data.teamOrder0, data.teamOrder1, data.teamOrder2, data.teamOrder3, data.teamOrder4, data.teamOrder5 };
-		return teams[argTeam];
-	}
-
 	public void ChangeSlots()
 	{
 		List<string> keys = csMyHeros.instance.herosList;
@@ -23,7 +16,7 @@ public class csHerosList : MonoBehaviour
 		{
 			HeroData hero = csSystemData.instance.gameData.heros[keys[i]];
 			string text = hero.info == null ? hero.keyName : hero.info.name;
-			if (iCheckTeam >= 0 && Team(iCheckTeam).Contains(hero))
+			if (iCheckTeam >= 0 && csSystemData.instance.gameData.TeamOrder(iCheckTeam).Contains(hero))
 				text += " (team " + (iCheckTeam + 1) + ")";
 			Transform slot = transform.FindChild("Slot" + i.ToString("000"));
 			slot.GetComponent<csBtn>().strParameter = keys[i];

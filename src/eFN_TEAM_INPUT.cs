@@ -6,6 +6,6 @@ public class eFN_TEAM_INPUT : csFunction
 	public override void OnFunction(csBtn argBtn)
 	{
 		int team = int.Parse(argBtn.strParameter);
-		csProtocol.instance.TeamSettingChange(team, long.Parse(csMyHeros.instance.SelectHeroKey), 1, csHerosList.Team(team).Count);
+		csProtocol.instance.TeamSettingChange(team, long.Parse(csMyHeros.instance.SelectHeroKey), 1, csSystemData.instance.gameData.TeamOrder(team).Count);
 	}
 }

@@ -24,7 +24,7 @@ namespace UnityEngine
 		// Set by the Player: loads a scene by name, as the game's own scene change asks.
 		public static Action<string> sceneLoader;
 
-		// True while something is left to run: a coroutine, or a pending Invoke.
+		// True while something is left to run: a coroutine.
 		public static bool Busy
 		{
 			get { return coroutines.Count > 0; }
