@@ -121,4 +121,18 @@ public class ScenarioTests
         Run(1f);
         Assert.False(GameObject.Find("Scenario/eunji01").activeSelf);
     }
+
+    [Fact]
+    public void ActorPlaysIdleElseBattleIdle()
+    {
+        // The scene's actor adds its own Idle00 to the model's clips; a lone actor without one plays BattleIdle00.
+        Load("English", 1, 2, 0);
+        GameObject lone = new GameObject("Lone");
+        lone.AddComponent<Animation>().clips = new[] { "BattleIdle00" };
+        lone.AddComponent<csActor>();
+        lone.AddComponent<csActorScenario>();
+        Run(0.5f);
+        Assert.True(GameObject.Find("Scenario/Actor/Model").GetComponent<Animation>().IsPlaying("Idle00"));
+        Assert.True(lone.GetComponent<Animation>().IsPlaying("BattleIdle00"));
+    }
 }

@@ -127,6 +127,9 @@ public static class Player
 		{
 			PropertyInfo text = c.GetType().GetProperty("text", typeof(string));
 			if (text != null) sb.Append("  " + c.GetType().Name + ": \"" + text.GetValue(c) + "\"");
+			if (c is Animation)
+				foreach (AnimationState state in (Animation)c)
+					if (((Animation)c).IsPlaying(state.name)) sb.Append("  Animation: " + state.name);
 		}
 		Console.Out.WriteLine(sb.ToString());
 		foreach (Transform child in argObj.transform)

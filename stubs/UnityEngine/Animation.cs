@@ -23,6 +23,17 @@ namespace UnityEngine
 
 		public bool isPlaying { get { return playing != null; } }
 
+		// The clips the prefab holds, by name (a scene file sets them: clips=Idle00,Walk00).
+		public string[] clips
+		{
+			set { foreach (string name in value) AddClip(new AnimationClip(), name); }
+		}
+
+		public bool IsPlaying(string argName)
+		{
+			return playing != null && playing.name == argName;
+		}
+
 		public AnimationState this[string argName]
 		{
 			get { return states.Find(s => s.name == argName); }
