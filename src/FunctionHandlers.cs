@@ -21,7 +21,6 @@ public class FunN_FRIEND : csFunction { }
 public class FunN_FRIEND_ALWAYSSEND : csFunction { }
 public class FunN_FRIEND_TAB_SELECT : csFunction { }
 public class FunN_START_CHARMAKE : csFunction { }
-public class FunN_BATTLESTART : csFunction { }
 public class FunN_STARTSCENE : csFunction { }
 public class FunN_LOBBY_ITEM_SLOT_SELECT : csFunction { }
 public class FunN_LOBBY_INVEN_EQUIPMENT : csFunction { }
@@ -62,7 +61,6 @@ public class FunN_LOBBY_TEAMENTER_FROM_HEROINFO : csFunction { }
 public class FunN_LOBBY_TEAM_EXIT : csFunction { }
 public class FunN_BATTLE_PAUSE : csFunction { }
 public class FunN_BATTLE_RESUME : csFunction { }
-public class FunN_LOBBYSCENE : csFunction { }
 public class FunN_SKILLCOMBO_REMOVE : csFunction { }
 public class FunN_RESULT_SKIP : csFunction { }
 public class FunN_RESULT_NEXTDUNGEON : csFunction { }

@@ -62,6 +62,8 @@ public class csBattleManager : MonoBehaviour
 	{
 		// 전투원들이 Start 에서 자리를 잡은 뒤에 시작한다.
 		yield return null;
+		float startTime = Time.time;
+		int meCount = csActorManager2.instance.GetAliveBlocActorCount(eBlocType.Me);
 		Debug.Log("battle start: " + Names(eBlocType.Me) + " vs " + Names(eBlocType.Enemy));
 		while (csActorManager2.instance.GetAliveBlocActorCount(eBlocType.Me) > 0 && csActorManager2.instance.GetAliveBlocActorCount(eBlocType.Enemy) > 0)
 		{
@@ -80,8 +82,15 @@ public class csBattleManager : MonoBehaviour
 			alive[i].SetIdle();
 		}
 		Debug.Log("battle end: " + winner + " wins (" + Names(winner) + ") in " + Time.time.ToString("F1") + " s");
-		// 이기면 스테이지의 보상을 결과 화면에
-		if (winner == eBlocType.Me)
+		// 세션이 있으면 서버에 알리고 그 응답의 보상을 결과 화면에: 등급은 쓰러진 아군 하나마다 3 에서 하나씩
+		// (적어도 1, 지면 0), 시간은 초. 세션이 없으면 (전투 씬만) 이길 때 스테이지의 보상을.
+		if (csProtocol.instance != null && csProtocol.instance.SKey != 0)
+		{
+			int fallen = meCount - csActorManager2.instance.GetAliveBlocActorCount(eBlocType.Me);
+			csSystemData.instance.stageClearData.InitData();
+			csProtocol.instance.BattleClear(winner == eBlocType.Me ? Mathf.Max(1, 3 - fallen) : 0, (int)(Time.time - startTime), 0, csProtocol.instance.lastFriendUKey, 0);
+		}
+		else if (winner == eBlocType.Me)
 		{
 			csStage.instance.SetStageClearData();
 			csResultManager.instance.Valid();

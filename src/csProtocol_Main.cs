@@ -70,10 +70,8 @@ public partial class csProtocol : MonoBehaviour {
 			MKey = JsonUtil.GetString(data, "MKey", MKey);
 			SetGameDataInfo(data);
 			break;
-		case "BattleStart":
-			BKey = JsonUtil.GetInt64(data, "BKey", BKey);
-			SetGameDataInfo(data);
-			break;
+		case "BattleStart":		ResultBattleStart(data); break;
+		case "BattleClear":		ResultBattleClear(data); break;
 		default:				SetGameDataInfo(data); break;
 		}
 	}
@@ -119,6 +117,53 @@ public partial class csProtocol : MonoBehaviour {
 		csLobbyMain lobbyMain = (csLobbyMain)csMainUI.MainUILink;
 		if (lobbyMain.LobbyWindowState == SCENE_STATE.STATE_HERO_INFO || lobbyMain.LobbyWindowState == SCENE_STATE.STATE_HEROS_INVEN)
 			lobbyMain.SetLobbyWindow(SCENE_STATE.STATE_HEROS_INVEN);
+	}
+
+	// 전투 시작 응답: 받은 BKey(BattleClear 가 보낸다)로 전투 씬에 간다.
+	public void ResultBattleStart(JsonData data)
+	{
+		if (JsonUtil.GetInt32(data, "Result", 0) != 1)
+			return;
+		BKey = JsonUtil.GetInt64(data, "BKey", BKey);
+		SetGameDataInfo(data);
+		Application.LoadLevel("Battle");
+	}
+
+	/// <summary>
+	/// 전투 클리어 응답: 보상("Reward" 의 "1")을 결과 화면이 읽는 stageClearData 에 넣고 (아이템,
+	/// 영웅이면 그 테이블 줄도) 결과 화면에 보인다. 등급 0 (진 전투) 은 보상이 없다.
+	/// </summary>
+	public void ResultBattleClear(JsonData data)
+	{
+		if (JsonUtil.GetInt32(data, "Result", 0) != 1)
+			return;
+		SetGameDataInfo(data);
+
+		StageClearData clearData = csSystemData.instance.stageClearData;
+		clearData.bStageClear = clearData.ClearGrade > 0;
+		if (JsonUtil.IsKey(data, "Reward") && JsonUtil.IsKey(data["Reward"], "1"))
+		{
+			// 아이템은 ObjectKey 가 인벤토리 키, 영웅은 ObjectNum 이 영웅 키 (다른 응답의 보상과 같이)
+			string rewardKey = JsonUtil.GetString(data["Reward"]["1"], "ObjectKey", string.Empty);
+			clearData.dropvalue = JsonUtil.GetString(data["Reward"]["1"], "ObjectNum", string.Empty);
+			switch ((OBJECT_TYPE)JsonUtil.GetInt32(data["Reward"]["1"], "ObjectType", 0))
+			{
+			case OBJECT_TYPE.Gold:
+				clearData.droptype = "gold";
+				break;
+			case OBJECT_TYPE.Item:
+				clearData.droptype = "item";
+				clearData.dropkeyname = rewardKey;
+				clearData.GetItemInfo = csSystemData.instance.gameData.inven[rewardKey].info;
+				break;
+			case OBJECT_TYPE.Hero:
+				clearData.droptype = "hero";
+				clearData.dropkeyname = clearData.dropvalue;
+				clearData.GetHeroInfo = csSystemData.instance.GetHeroInfo(clearData.dropvalue);
+				break;
+			}
+		}
+		csResultManager.instance.Valid();
 	}
 
 	IEnumerator coConnectProcess()

@@ -10,7 +10,7 @@ public class csStage : MonoBehaviour
 	public double leftMax = -8;
 	public double rightMax = 8;
 
-	// 깨면 얻는 것: 프리팹이 정한다 (BattleClear 의 서버 응답 대신, 이 전투 씬은 서버에 잇지 않는다).
+	// 깨면 얻는 것: 프리팹이 정한다 (세션 없이 전투 씬만 돌 때, BattleClear 의 서버 응답 대신).
 	public string droptype = string.Empty;
 	public string dropkeyname = string.Empty;
 	public string dropvalue = string.Empty;
