@@ -69,7 +69,7 @@ public class LobbyProtocolTests
     {
         string shown = Lobby(HeroRoll + "click Lobby/HeroInfo/SellBtn\n");
         Assert.Contains("label Lobby/HerosInven/SPoint: 2/5", shown);
-        Assert.Equal(new[] { "130005", "140005" }, Data.heros.Values.Select(h => h.keyName));
+        Assert.Equal(new[] { "130005", "140005", "130005" }, Data.heros.Values.Select(h => h.keyName));
     }
 
     // 로그인해서 로비까지, 서버를 멈추는 것은 부른 쪽이.

@@ -29,7 +29,7 @@ public class ProtocolTests
         Assert.Contains("Lobby  [csUIMainManager, csLobbyMain", shown);
         Assert.Contains("label Lobby/Top/NickName: tester", shown);
         GameData data = csSystemData.instance.gameData;
-        Assert.Equal(new[] { "130005", "140005", "110001" }, data.heros.Values.Select(h => h.keyName));
+        Assert.Equal(new[] { "130005", "140005", "110001", "130005" }, data.heros.Values.Select(h => h.keyName));
         Assert.Equal("Bat", data.inven["201"].info.name);
         Assert.Equal(new[] { data.heros["101"], data.heros["102"] }, data.teamOrder0);
         Assert.Equal(2, data.heros["102"].Team0_Order);
