@@ -297,6 +297,9 @@ public class GameData
         if (JsonUtil.IsKey(argJson, "User"))
             this.nickName = JsonUtil.GetString(argJson["User"], "UID", this.nickName);
 
+        // 재료로 쓰여 없어진 영웅: 테이블 줄은 덮어쓰기만 하므로 응답이 그 키를 알린다.
+        if (JsonUtil.IsKey(argJson, "DelHKey"))
+            this.heros.Remove(JsonUtil.GetString(argJson, "DelHKey", ""));
         foreach (JsonData row in Rows(argJson, "Hero"))
             GetOrAdd(this.heros, JsonUtil.GetString(row, "HKey", "")).ValidJson(row);
         foreach (JsonData row in Rows(argJson, "Item"))

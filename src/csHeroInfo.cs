@@ -2,10 +2,15 @@ using UnityEngine;
 
 /// <summary>
 /// 영웅 정보 창: 고른 영웅(csMyHeros.SelectHeroData)의 이름, 능력치, 리더인지, 팀에 있는지, 장비.
+/// 강화 창(강화, 초월, 각성, 합성) 하나가 열리면 그 창의 재료 목록도.
 /// </summary>
 public class csHeroInfo : MonoBehaviour
 {
 	public csEquItemSlots EquItemSlots;
+
+	static readonly string[] Windows = { "Upgrade", "Trans", "WakeUp", "Synthesis" };
+	csHerosList MaterialList = null;			// 열린 강화 창의 재료 목록
+	System.Action SetMaterialList = null;		// 그 목록을 만드는 csMyHeros 의 함수
 
 	void Awake()
 	{
@@ -30,6 +35,23 @@ public class csHeroInfo : MonoBehaviour
 		SetLeaderInfo();
 		CheckInTeam();
 		EquItemSlots.SetSlots();
+		if (SetMaterialList != null)
+		{
+			SetMaterialList();
+			MaterialList.ChangeSlots();
+		}
+	}
+
+	/// <summary>
+	/// 강화 창 하나(argWindow)만 켜고, argSetList 가 만든 재료 목록을 그 창의 HerosList 에 그린다.
+	/// </summary>
+	public void OpenWindow(string argWindow, System.Action argSetList)
+	{
+		foreach (string window in Windows)
+			transform.FindChild(window).gameObject.SetActive(window == argWindow);
+		MaterialList = transform.FindChild(argWindow + "/HerosList").GetComponent<csHerosList>();
+		SetMaterialList = argSetList;
+		ReSetStatus();
 	}
 
 	public void CheckInTeam()

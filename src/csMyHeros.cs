@@ -11,6 +11,7 @@ public class csMyHeros : MonoBehaviour
 	public List<string> herosList = new List<string>();	// HKey
 	public string SelectHeroKey = string.Empty;
 	public string SelectMaterialKey = string.Empty;
+	public int SelectWakeUpSlot = 0;		// 각성할 슬롯 (6, 7, 8)
 	public bool bTeamSetting = false;
 
 	public HeroData SelectHeroData

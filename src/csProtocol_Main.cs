@@ -61,6 +61,8 @@ public partial class csProtocol : MonoBehaviour {
 		case "MissionClear":	ResultMissionClear(data); break;
 		case "TeamChange":		ResultTeamChange(data); break;
 		case "HeroSell":		ResultHeroSell(data); break;
+		case "HeroEnhance":		ResultHeroEnhance(data); ReSetHeroInfo(); break;
+		case "HeroUpgrade":		ResultHeroUpgrade(data); ReSetHeroInfo(); break;
 		case "DailyDungeon":	ResultDayDungeonInfo(data); break;
 		case "Shop":			ResultShopInfo(data); break;
 		case "Item":			SetItemInfo(data); break;

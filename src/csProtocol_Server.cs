@@ -184,6 +184,44 @@ public partial class csProtocol : MonoBehaviour {
             }
         }
     }
+
+    // 강화 (iType 1 강화, 2 초월, 3 각성: iSlot 6/7/8): 고른 영웅과 재료 영웅.
+    public void HeroEnhance(string iHeroKey, string iMaterialKey, int iType, int iSlot)
+    {
+        JsonData json = new JsonData();
+        json["Slot"] = iSlot;
+        PostHero("HeroEnhance.php", json, iHeroKey, iMaterialKey, iType);
+    }
+
+    // 업그레이드 (iType 1 합성, 2 진화): 고른 영웅과 재료 영웅.
+    public void HeroUpgrade(int iType, string iHeroKey, string iMaterialKey)
+    {
+        PostHero("HeroUpgrade.php", new JsonData(), iHeroKey, iMaterialKey, iType);
+    }
+
+    // 재료가 가진 영웅이 아니면 (고르지 않았거나 이미 썼으면) 보내지 않는다.
+    void PostHero(string argPhp, JsonData json, string iHeroKey, string iMaterialKey, int iType)
+    {
+        if(!csSystemData.instance.gameData.heros.ContainsKey(iMaterialKey))
+            return;
+
+        json["UKey"] = UKey;
+        json["DKey"] = DKey;
+        json["SKey"] = SKey;
+        json["HKey"] = iHeroKey;
+        json["MaterialHKey"] = iMaterialKey;
+        json["Type"] = iType;
+
+        csRESTRun.instance.RunPostMiner(ServerAddress + argPhp, json, new RestCallbackDelegate(callbackFuncMiner),false,true);
+    }
+
+    // 강화/업그레이드의 응답 뒤: 로비의 영웅 정보 창이면 새로 그린다 (상태 줄, 재료 목록).
+    void ReSetHeroInfo()
+    {
+        if (csMainUI.SceneType == SCENE_TYPE.SCENE_LOBBY && ((csLobbyMain)csMainUI.MainUILink).LobbyWindowState == SCENE_STATE.STATE_HERO_INFO)
+            ((csLobbyMain)csMainUI.MainUILink).HeroInfo.ReSetStatus();
+    }
+
     /************************************************************************************/
 
     /************************ MissionClear ******************************/

@@ -9,7 +9,7 @@ public class LobbyProtocolTests
     const string Agree = "click Title/Terms/AgreeTerms/CheckBox\nclick Title/Terms/IdentityTerms/CheckBox\nclick Title/Terms/BtnSet/OKBtn\n";
     const string HeroRoll = "click Lobby/Menu/HerosBtn\nclick Lobby/HerosInven/HerosList/Slot002\n";
 
-    static string Lobby(string argInput)
+    internal static string Lobby(string argInput)
     {
         int port = Play.FreePort();
         GameServer server = GameServer.Start(port);

@@ -1,0 +1,53 @@
+using System.Linq;
+using Xunit;
+
+// 영웅 정보 창의 강화 창들 (초월, 진화): 로그인한 뒤 로비의 버튼으로, 루프백의 게임 서버에.
+public class HeroUpgradeTests
+{
+    const string Raymon = "click Lobby/Menu/HerosBtn\nclick Lobby/HerosInven/HerosList/Slot001\n";
+
+    static GameData Data { get { return csSystemData.instance.gameData; } }
+
+    static int Count(string argShown, string argLine)
+    {
+        return argShown.Split('\n').Count(l => l == argLine);
+    }
+
+    // 재료 없이 누른 시작은 보내지 않는다. 같은 영웅을 재료로 초월: 재료는 없어지고 결과 창과 상태 줄.
+    [Fact]
+    public void ATransUsesUpTheMaterialAndShowsItsResult()
+    {
+        string shown = LobbyProtocolTests.Lobby(Raymon + "click Lobby/HeroInfo/TransBtn\nclick Lobby/HeroInfo/Trans/StartBtn\n"
+            + "click Lobby/HeroInfo/Trans/HerosList/Slot000\nclick Lobby/HeroInfo/Trans/StartBtn\n");
+        Assert.Equal(1, Count(shown, "Success HeroEnhance"));
+        Assert.Contains("label Lobby/LottoView/Upgrade2/Name: Raymon", shown);
+        Assert.Contains("label Lobby/HeroInfo/Status: +0 trans 1 awaken 0", shown);
+        Assert.Equal(1, Data.heros["101"].trans);
+        Assert.False(Data.heros.ContainsKey("104"));
+    }
+
+    // 자기 자신을 재료로 (강화 창에서 고르고 초월 창에서 시작): 서버가 거절한다 (Success 0). 결과 창 없이 재료만 지운다.
+    [Fact]
+    public void ARefusedEnhanceShowsNoResult()
+    {
+        string shown = LobbyProtocolTests.Lobby(Raymon + "click Lobby/HeroInfo/UpgradeBtn\nclick Lobby/HeroInfo/Upgrade/HerosList/Slot001\n"
+            + "click Lobby/HeroInfo/TransBtn\nclick Lobby/HeroInfo/Trans/StartBtn\n");
+        Assert.Contains("Success HeroEnhance", shown);
+        Assert.DoesNotContain("Lobby/LottoView/Upgrade2", shown);
+        Assert.Equal(0, Data.heros["101"].trans);
+        Assert.Equal(4, Data.heros.Count);
+        Assert.Equal(string.Empty, csMyHeros.instance.SelectMaterialKey);
+    }
+
+    // 레이몬을 롤을 재료로 진화: 한 등급 위의 율시즈가 되고 롤은 없어진다.
+    [Fact]
+    public void AnEvolutionGivesTheNewHeroAndShowsIt()
+    {
+        string shown = LobbyProtocolTests.Lobby(Raymon + "click Lobby/HeroInfo/SynthesisBtn\nclick Lobby/HeroInfo/Synthesis/HerosList/Slot002\n"
+            + "click Lobby/HeroInfo/Synthesis/EvolutionBtn\n");
+        Assert.Contains("label Lobby/LottoView/Upgrade4/Name: Yulsiz", shown);
+        Assert.Contains("label Lobby/HeroInfo/Name: Yulsiz", shown);
+        Assert.Equal("140005", Data.heros["101"].keyName);
+        Assert.False(Data.heros.ContainsKey("103"));
+    }
+}
