@@ -2,6 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// 버튼: 누르면 효과음을 내고, 프리팹이 정한 버튼 기능(strFunction)을 csUIMainManager 에서 실행한다.
+/// 튜토리얼이 손가락으로 가리키는 중이면 튜토리얼도 다음 단계로 간다.
 /// </summary>
 public class csBtn : MonoBehaviour
 {
@@ -13,6 +14,9 @@ public class csBtn : MonoBehaviour
 	{
 		if (soundName != string.Empty)
 			csMusicManager.instance.PlayEffectSound(soundName);
+		csUIScenario scenario = FindObjectOfType<csUIScenario>();
+		if (scenario != null)
+			scenario.OnClickButton();
 		csUIMainManager.instance.RunFunction(strFunction, this);
 	}
 }

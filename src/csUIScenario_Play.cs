@@ -25,6 +25,13 @@ public partial class csUIScenario : MonoBehaviour
         }
     }
 
+    // 버튼(csBtn)이 눌렸다: 손가락이 가리키는 단계면 버튼의 일이 끝난 뒤(LateUpdate) 다음 단계로.
+    public void OnClickButton()
+    {
+        if (bPlayScenario && !bAbleSkip && Finger.activeSelf)
+            bClickNext = true;
+    }
+
     // TutorialSkipBtn 의 UIButtonMessage 가 부른다.
     void OnClickSkip()
     {

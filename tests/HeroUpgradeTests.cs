@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// 영웅 정보 창의 강화 창들 (초월, 진화): 로그인한 뒤 로비의 버튼으로, 루프백의 게임 서버에.
+// 영웅 정보 창의 강화 창들 (초월, 진화) 과 튜토리얼의 영웅 강화 챕터: 로그인한 뒤 로비의 버튼으로, 루프백의 게임 서버에.
 public class HeroUpgradeTests
 {
     const string Raymon = "click Lobby/Menu/HerosBtn\nclick Lobby/HerosInven/HerosList/Slot001\n";
@@ -49,5 +49,21 @@ public class HeroUpgradeTests
         Assert.Contains("label Lobby/HeroInfo/Name: Yulsiz", shown);
         Assert.Equal("140005", Data.heros["101"].keyName);
         Assert.False(Data.heros.ContainsKey("103"));
+    }
+
+    // 9 챕터: 영웅 관리, 율시즈, 말 셋, 강화 창, 재료 둘, 강화하기와 강화시작 (둘째 시작은 재료가 없어 보내지 않는다), 닫는 단계.
+    [Fact]
+    public void TheHeroUpgradeChapterPlaysToItsEndByTapsAndClicks()
+    {
+        string shown = LobbyProtocolTests.Lobby("click Lobby/Menu/TutorialUpgradeBtn\nclick Lobby/Menu/HerosBtn\n"
+            + "click Lobby/HerosInven/HerosList/Slot000\ntap\ntap\ntap\nclick Lobby/HeroInfo/UpgradeBtn\n"
+            + "click Lobby/HeroInfo/Upgrade/HerosList/Slot001\nclick Lobby/HeroInfo/Upgrade/HerosList/Slot002\n"
+            + "click Lobby/HeroInfo/Upgrade/StartBtn\nclick Lobby/HeroInfo/Upgrade/StartBtn\nshow\n");
+        Assert.Contains("label Lobby/UIScenario/TextF2/Sprite/TextLabel: Start upgrading!", shown);
+        Assert.Equal(1, Count(shown, "Success HeroEnhance"));
+        Assert.Equal(1, Data.heros["102"].upgradeBonus);
+        // 끝의 show: 말풍선과 손가락이 모두 꺼졌다.
+        Assert.DoesNotContain("\n    TextF2", shown);
+        Assert.DoesNotContain("\n    Finger", shown);
     }
 }
