@@ -15,11 +15,11 @@ public class BattleProtocolTests
     {
         string shown = LobbyProtocolTests.Lobby("click Lobby/Menu/BattleBtn\nclick UI/Result/LobbyBtn\nclick Lobby/Menu/HerosBtn\n");
 
-        // 스테이지 1003 의 보상은 영웅 140005: 결과 화면에 서고, 로비의 영웅 목록에 넷째로.
+        // 스테이지 1003 의 보상은 영웅 140005: 결과 화면에 서고, 로비의 영웅 목록은 다섯으로.
         int end = shown.IndexOf("battle end: Me wins");
         Assert.True(end >= 0, shown);
         Assert.True(shown.IndexOf("label Battle/Result/Pos/hero_140005/HeadLine: 140005") > end, shown);
-        Assert.Contains("label Lobby/HerosInven/HerosList/Slot003: ", shown);
+        Assert.Contains("label Lobby/HerosInven/HerosList/Slot004: ", shown);
         Assert.Equal(2, csSystemData.instance.gameData.heros.Values.Count(h => h.keyName == "140005"));
         Assert.Equal(2, csSystemData.instance.stageClearData.ClearGrade);
     }
