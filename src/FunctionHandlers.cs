@@ -173,7 +173,6 @@ public class eFN_GIVEUP_WORLDBOSS : csFunction { }
 public class eFN_USE_LINE_SKILL : csFunction { }
 public class eFN_LOBBY_STATE_ATTANDANCE : csFunction { }
 public class eFN_LOBBY_STATE_EVENT : csFunction { }
-public class eFN_CHARMAKE_SKILL_DEMO : csFunction { }
 public class eFN_HERO_SELECT_SELECT : csFunction { }
 public class eFN_HERO_SELECT_CLOSE : csFunction { }
 public class eFN_HERO_SELECT_OK : csFunction { }

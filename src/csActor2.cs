@@ -139,9 +139,12 @@ public class csActor2 : csActor
 		scr.StartCoroutine(scr.coAttack());
 	}
 
+	// 모델이 있으면 (프리팹이 targetAni 를 잇는다) 그 동작을 재생하고 로그로 남긴다.
 	public void RunAni(string argClip)
 	{
 		nowAni = argClip;
+		if (targetAni != null && targetAni.Play(argClip))
+			Debug.Log("animation " + name + ": " + argClip);
 	}
 
 	// 맞았다: 체력이 줄고, 타격의 무게가 지금 단계보다 높으면 하던 일이 끊기고 밀려나 경직된다.

@@ -136,12 +136,15 @@ public abstract class csScrActor : csCommon
 		listAniFade.Add(key, JsonMapper.ToObject(argOpts));
 	}
 
-	// 등록된 이펙트의 에셋 이름. 그림은 없으니 찾기만 한다.
+	// 등록된 이펙트의 에셋 이름. 그림은 없으니 찾아서 로그로 남긴다.
 	public string FindEffect(string argKey)
 	{
 		string asset;
 		if (listEffect.TryGetValue(argKey, out asset))
+		{
+			Debug.Log("effect " + argKey);
 			return asset;
+		}
 		Debug.LogWarning(name + ": effect not registered: " + argKey);
 		return null;
 	}
