@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -14,25 +13,17 @@ public class CharMakeTests : IDisposable
     [Fact]
     public void ASkillDemoPlaysSkill1WithoutDamageAndEndsIdle()
     {
-        TextWriter before = Console.Out;
-        StringWriter output = new StringWriter();
-        Console.SetOut(output);
         Player.LoadScene("CharMake");
         Runtime.Frame();
         csActor2 jack = GameObject.Find("CharMake/Hero0108").GetComponent<csActor2>();
         csActor2 jessica = GameObject.Find("CharMake/Hero0201").GetComponent<csActor2>();
-        try
+
+        // 0108 의 시연은 둘로 나뉜다: coDemoSkill1_0 이 멈춘 동작을 coDemoSkill1_1 이 맞는 데까지 잇는다.
+        string log = Play.Printed(() =>
         {
-            // 0108 의 시연은 둘로 나뉜다: coDemoSkill1_0 이 멈춘 동작을 coDemoSkill1_1 이 맞는 데까지 잇는다.
             GameObject.Find("CharMake/Hero0108/DemoSkill1Btn").SendMessage("OnClick");
             Play.RunUntil(() => !Runtime.Busy);
-        }
-        finally
-        {
-            Console.SetOut(before);
-        }
-
-        string log = output.ToString();
+        });
         Assert.Contains("animation Hero0108: Skill1\n", log);
         Assert.Contains("effect Effect_jack_s1_10\n", log);
         Assert.Contains("sound char_normal_skill_attack_hit\n", log);

@@ -11,15 +11,21 @@ public static class Play
 {
     public static string Scene(string argScene, string argInput, params string[] argPrefs)
     {
+        string[] args = new string[argPrefs.Length + 1];
+        args[0] = argScene;
+        argPrefs.CopyTo(args, 1);
+        return Printed(() => Player.Run(args, new StringReader(argInput)));
+    }
+
+    // What argRun printed.
+    public static string Printed(Action argRun)
+    {
         TextWriter before = Console.Out;
         StringWriter output = new StringWriter();
         Console.SetOut(output);
         try
         {
-            string[] args = new string[argPrefs.Length + 1];
-            args[0] = argScene;
-            argPrefs.CopyTo(args, 1);
-            Player.Run(args, new StringReader(argInput));
+            argRun();
         }
         finally
         {
