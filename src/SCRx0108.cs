@@ -63,7 +63,7 @@ public class SCRx0108 : csScrActor
         }
         else
         {
-            skillCam = CreateCam(-1.3f, 1.3f, -5f );
+            skill1Cam = CreateCam(-1.3f, 1.3f, -5f );
         }
     }
     /// <summary>
