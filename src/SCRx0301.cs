@@ -218,8 +218,8 @@ public class SCRx0301 : csScrActor
 		
 		actor.PlayEffect( "Effect_indie_s1_02" );
 		actor.PlayEffect( "Effect_indie_s1_03" );
-		// Plays the same effect on the actor and on every auto target.
-		actor.PlayEffectAutoTargets( "Effect_indie_s1_03" );
+		// Plays the effect on the actor, and its multi-instance counterpart on every auto target.
+		actor.PlayEffectAutoTargets( "Effect_indie_s1_04" );
 		csMusicManager.instance.PlayEffectSoundEx( "char_normal_skill_heal_heal", true, 1f, 0.6f, 0.6f );
 		
 		DamageDesc dd = CreateAutoDamageDesc();
