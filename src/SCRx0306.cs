@@ -261,6 +261,8 @@ public class SCRx0306 : csScrActor
 		
 		yield return StartCoroutine(WaitSec(0.9f));
 
+		csDefaultCamera.instance.ReturnCamera ();
+
 		FadeIn (0.6f, new UnityEngine.Color(0,0,0), 1f);
 		SSpeed = 0.7f;
 
