@@ -67,7 +67,7 @@ public class SCRx0403 : csScrActor
         if(actor.bloc == eBlocType.Me)
             skill1Cam = CreateCam(0f, 1.3f, -6f);
         else
-            skillCam = CreateCam(-1.3f, 1.3f, -5f);
+            skill1Cam = CreateCam(-1.3f, 1.3f, -5f);
 
         if(actor.bloc == eBlocType.Me)
             skill2Cam = CreateCam(-3f, 1.3f, -6f);
