@@ -35,7 +35,7 @@ public class SCRx0409 : csScrActor {
             skill1Cam = CreateCam(0.0f, 1.3f, -8f);
         }
         else {
-            skillCam = CreateCam(-1.3f, 1.3f, -5);
+            skill1Cam = CreateCam(-1.3f, 1.3f, -5);
         }
 
         if (actor.bloc == eBlocType.Me)
