@@ -272,7 +272,7 @@ public class SCRx0501 : csScrActor {
 
         if (actor.bloc == eBlocType.Me && !csBattleManager.IsBigBossStage())
         {
-            actor.PlayEffect("Effect_matsumi_cut01",0);
+            actor.PlayEffect("Effect_matsumi_cut",0);
         }
 
         FadeIn ( 0.3, new Color(0,0,0.5f), 1.1 );
