@@ -16,7 +16,7 @@ public class SCRx0505 : csScrActor
 		RegEffect ("Effect_kenta_s1_00", "Effect_kenta_s1_00");
 		RegEffect ("Effect_kenta_s1_01", "Effect_kenta_s1_01");
 		RegEffectMulty ("Effect_kenta_s1_02", "Effect_kenta_s1_02", 10);
-		RegEffectMulty ("Effect_kenta_s1_02", "Effect_kenta_s1_02", 10);
+		RegEffectMulty ("Effect_kenta_s2_01", "Effect_kenta_s2_01", 10);
 		RegEffect ("Effect_attack_tail03", "Effect_attack_tail03");
 		RegSound("char_normal_hit_attack_sword_1");
 		RegSound("char_normal_hit_attack_sword_2");
