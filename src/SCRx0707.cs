@@ -226,8 +226,8 @@ public class SCRx0707 : csScrActor
         {
             actor.PlayEffect("Effect_sochung_cut01", 0, 0, 0);
         }
-        actor.PlayEffect("Effect_sochung_s2_02");
-        actor.PlayEffect("Effect_sochung_s2_03");
+        actor.PlayEffect("Effect_rockcy_s2_02");
+        actor.PlayEffect("Effect_rockcy_s2_03");
         FadeIn(100 / 1000f, new Color(0.5f, 0, 0.5f), 600 / 1000f);
 
         yield return StartCoroutine(WaitSec(Mathf.Max(0, 1120 - 420) / 1000f));
