@@ -201,7 +201,7 @@ public class SCRx0709 : csScrActor
         SSpeed = 0.7f;
         FadeIn(300 / 1000f, new Color(0, 0, 0.5f), 700 / 1000f);
         yield return StartCoroutine(WaitSec((Mathf.Max(0, 1100 - 300)) / 1000f));
-        actor.PlayEffect("Effect_pangpang_s3_00", 0, 0, 0);
+        actor.PlayEffect("Effect_pangpang_s2_00", 0, 0, 0);
         actor.PlayEffectAutoTargets("Effect_pangpang_s1_01");
         csDefaultCamera.instance.ReturnCamera();
         csMusicManager.instance.PlayEffectSoundEx("char_normal_skill_attack_hit");
