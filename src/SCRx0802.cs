@@ -60,7 +60,7 @@ public class SCRx0802 : csScrActor
 		}
 		else
 		{
-			skillCam = CreateCam(-1.3f, 1.3f, -5f);
+			skill1Cam = CreateCam(-1.3f, 1.3f, -5f);
 		}
 
 		if (actor.bloc == eBlocType.Me)
@@ -69,7 +69,7 @@ public class SCRx0802 : csScrActor
 		}
 		else
 		{
-			skillCam = CreateCam(-1.3f, 1.3f, -5f);
+			skill2Cam = CreateCam(-1.3f, 1.3f, -5f);
 		}
 	}
 	
