@@ -29,7 +29,7 @@ public class SCRx1103 : csScrActor
 		// pairing for new target effects.
 		RegEffectMulty("Effect_eula_att_00", "Effect_eula_att_00", 10, true);
 		RegEffectMulty("Effect_volkoff_s2_01", "Effect_volkoff_s2_01", 10, true);
-		RegEffectMulty("Effect_waihyang_s2_05", "Effect_volkoff_s2_05", 10, true);
+		RegEffectMulty("Effect_waihyang_s2_05", "Effect_waihyang_s2_05", 10, true);
 		RegSound("char_normal_hit_attack_sword_1");
 		RegSound("char_normal_hit_attack_sword_2");
 		RegSound("char_main_skill_arahan_activea");
