@@ -30,7 +30,7 @@ public class SCRx3005 : csScrActor {
 
 		RegEffectMulty ("Effect_volkoff_s1_01","Effect_volkoff_s1_01",10,true);
 		RegEffectMulty ("Effect_volkoff_s1_02","Effect_volkoff_s1_02",10,true);
-		RegEffectMulty ("Effect_volkoff_s1_02","Effect_volkoff_s1_03",10,true);
+		RegEffectMulty ("Effect_volkoff_s1_03","Effect_volkoff_s1_03",10,true);
 
 		RegEffect ("Effect_volkoff_s2_10","Effect_volkoff_s2_10",true);
 		
