@@ -41,7 +41,7 @@ public class SCRx3006 : csScrActor {
 		RegEffectMulty ("Effect_vera_s2_04","Effect_vera_s2_03",10,true);
 		RegEffectMulty ("Effect_vera_s2_05","Effect_vera_s2_03",10,true);
 
-		RegEffect ("gun_eff00","gun_effect00",true);
+		RegEffect ("gun_effect00","gun_effect00",true);
 		RegEffect ("bullet_effect00","Effect_bullet_effect00",true);
 
 
@@ -263,8 +263,8 @@ public class SCRx3006 : csScrActor {
 	}
 	
 	/// <summary>
-	/// Switches from skillCam to skill2Cam after 0.7 s. The damaging wave lands 0.83 s (0.3 + 0.4 +
-	/// 0.13) after Skill2 starts, followed by two more effect waves 0.1 s apart.
+	/// Switches from skillCam to skill2Cam after 0.7 s. The first damaging wave lands 0.83 s (0.3 + 0.4 +
+	/// 0.13) after Skill2 starts, followed by two more damaging waves 0.1 s apart.
 	/// </summary>
 	override public IEnumerator coSkill2( eSkillCallType argCallType ){
 		int _coIndex = StartCo ();
@@ -338,6 +338,7 @@ public class SCRx3006 : csScrActor {
 		dd.hitStun = 0.5;
 		dd.knockback = 0.2;
 		dd.damageRate = 0.3;
+		Damage (dd);
 		
 		yield return StartCoroutine (WaitSec (0.1));
 
@@ -351,6 +352,7 @@ public class SCRx3006 : csScrActor {
 		dd.hitStun = 0.5;
 		dd.knockback = 0.2;
 		dd.damageRate = 0.3;
+		Damage (dd);
 
 		yield return StartCoroutine (WaitSec (0.1));
 		
