@@ -307,7 +307,7 @@ public class SCRx5103 : csScrActor
 
         if (actor.bloc == eBlocType.Me && !csBattleManager.IsBigBossStage())
         {
-            actor.PlayEffect("Effect_matsumi_cut01", 0, 0, 0);
+            actor.PlayEffect("Effect_matsumi_cut", 0, 0, 0);
         }
 
         // The blue here is slightly darker than in coSkill1 (0.5 instead of 0.6).
