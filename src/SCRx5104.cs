@@ -306,7 +306,7 @@ public class SCRx5104 : csScrActor
 
         if (actor.bloc == eBlocType.Me && !csBattleManager.IsBigBossStage())
         {
-            actor.PlayEffect("Effect_matsumi_cut01", 0, 0, 0);
+            actor.PlayEffect("Effect_matsumi_cut", 0, 0, 0);
         }
 
         // Blue 0.5 here against 0.6 in coSkill1.
