@@ -402,11 +402,11 @@ public class csActorManager2 : MonoBehaviour
         GetClosestEnemyLen(argCheckActorRefName, out left, out right, "nonselected");
         if (listActor.TryGetValue(argCheckActorRefName, out var chkActor))
         {
-            if (chkActor.nowDir == "right" && right < 100)
+            if (chkActor.nowDir == "right" && right > -100)
             {
                 rev = right;
             }
-            else if (chkActor.nowDir == "left" && left > -100)
+            else if (chkActor.nowDir == "left" && left < 100)
             {
                 rev = Math.Abs(left);
             }
