@@ -19,7 +19,7 @@ public class csActorScenario : MonoBehaviour
     /// <summary>
     /// Requires a csActor on the same object, since parent is dereferenced. Clips from this
     /// object's Animation are copied in only where the name is free. This Animation is then
-    /// disabled so that only one component plays.
+    /// disabled when another Animation is the target, so that only one component plays.
     /// </summary>
     void Start()
     {
@@ -46,7 +46,10 @@ public class csActorScenario : MonoBehaviour
                 }
             }
 
-            dataAni.enabled = false;
+            if (targetAni != dataAni)
+            {
+                dataAni.enabled = false;
+            }
         }
         
         
