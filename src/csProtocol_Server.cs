@@ -308,7 +308,7 @@ public partial class csProtocol : MonoBehaviour {
         if (csMainUI.SceneType == SCENE_TYPE.SCENE_LOBBY)
         {
             int iResult = JsonUtil.GetInt32(data, "Result" ,0);
-            int missionType = JsonUtil.GetInt32(data["Mission"], "Type", 0);
+            int missionType = JsonUtil.IsKey(data, "Mission") ? JsonUtil.GetInt32(data["Mission"], "Type", 0) : 0;
 
             csLobbyMain lobbyMain = (csLobbyMain)csMainUI.MainUILink;
 
