@@ -13,7 +13,7 @@ public partial class csScenario : MonoBehaviour {
         node0 = FunBG(0, "scenario_scene07").SetDepth(-1000).SetScale(0.5f, 0.5f).SetPos(-545, 2183).SetAlpha(1.0f);
         // This position and scale are replaced at the pan, so only node1's alpha matters until
         // then.
-        node1 = FunBG(1, "scenario_scene06").SetDepth(-1000).SetScale(0.5f, 0.5f).SetPos(-545, 2183).SetAlpha(1.0f);
+        node1 = FunBG(1, "scenario_scene06").SetDepth(-1000).SetScale(0.5f, 0.5f).SetPos(-545, 2183).SetAlpha(0.0f);
         node0.SetAni(csCutInNode.eAni.Down, 1000, 0.2f);
         yield return StartCoroutine(Wait(0.2f));
         // A drift of 20.0 from (-545, 2183) to (-104, 1183) that keeps running under the
@@ -76,7 +76,7 @@ public partial class csScenario : MonoBehaviour {
         // Korean version of 9_0. It uses the same shots and waits as the English one, so keep them
         // in step.
         node0 = FunBG(0, "scenario_scene07").SetDepth(-1000).SetScale(0.5f, 0.5f).SetPos(-545, 2183).SetAlpha(1.0f);
-        node1 = FunBG(1, "scenario_scene06").SetDepth(-1000).SetScale(0.5f, 0.5f).SetPos(-545, 2183).SetAlpha(1.0f);
+        node1 = FunBG(1, "scenario_scene06").SetDepth(-1000).SetScale(0.5f, 0.5f).SetPos(-545, 2183).SetAlpha(0.0f);
         node0.SetAni(csCutInNode.eAni.Down, 1000, 0.2f);
         yield return StartCoroutine(Wait(0.2f));
         node0.MovePos(-104, 1183, 20.0f);
