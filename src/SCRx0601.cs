@@ -97,7 +97,7 @@ public class SCRx0601 : csScrActor
         }
         else
         {
-            skillCam = this.CreateCam(-1.3f, 1.3f, -5f);
+            skill1Cam = this.CreateCam(-1.3f, 1.3f, -5f);
         }
 
         if (actor.bloc == eBlocType.Me)
