@@ -271,7 +271,7 @@ public class SCRx0404 : csScrActor
 
         if (actor.bloc == eBlocType.Me && !csBattleManager.IsBigBossStage())
         {
-            actor.PlayEffect("Effect_wookgi_cut01", 0f, 0f, 0f);
+            actor.PlayEffect("Effect_wookgi_cut", 0f, 0f, 0f);
         }
         FadeIn(0.3, new Color(0.00f, 0.00f, 0.50f), 0.9);
         SSpeed = 0.7;
