@@ -318,6 +318,8 @@ public class SCRx0801  : csScrActor {
 				
 		yield return StartCoroutine(WaitSec(0.43));
 
+		csDefaultCamera.instance.ReturnCamera();
+
 		SSpeed = 1f;
 		
 		actor.PlayEffect("tiang_s1_02");
