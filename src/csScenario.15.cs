@@ -16,7 +16,7 @@ public partial class csScenario : MonoBehaviour
 		node0 = FunBG(0, "scenario_scene07").SetDepth(-1000).SetScale(0.5f,0.5f).SetPos(-545,2183).SetAlpha(1);
 		// node1 starts at the same depth and position as node0. The walk-past step resets its
 		// position and scale before using it.
-		node1 = FunBG(1, "scenario_scene06").SetDepth(-1000).SetScale(0.5f,0.5f).SetPos(-545,2183).SetAlpha(1);
+		node1 = FunBG(1, "scenario_scene06").SetDepth(-1000).SetScale(0.5f,0.5f).SetPos(-545,2183).SetAlpha(0);
 		
 		// The 1000 equals the gap between the starting y of 2183 and the y of 1183 that the pans
 		// below use.
@@ -102,7 +102,7 @@ public partial class csScenario : MonoBehaviour
 		// start
 		
 		node0 = FunBG(0, "scenario_scene07").SetDepth(-1000).SetScale(0.5f,0.5f).SetPos(-545,2183).SetAlpha(1);
-		node1 = FunBG(1, "scenario_scene06").SetDepth(-1000).SetScale(0.5f,0.5f).SetPos(-545,2183).SetAlpha(1);
+		node1 = FunBG(1, "scenario_scene06").SetDepth(-1000).SetScale(0.5f,0.5f).SetPos(-545,2183).SetAlpha(0);
 		
 		node0.SetAni(csCutInNode.eAni.Down, 1000, 0.2f);
 		yield return StartCoroutine(Wait(0.2f));
