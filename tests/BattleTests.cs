@@ -116,6 +116,29 @@ public class BattleTests : IDisposable
     }
 
     [Fact]
+    public void EveryWaveOfASkillHitsAndItsEffectsAreRegistered()
+    {
+        // 시연 화면의 서 있는 적 앞에 3006: 콤보의 총 이펙트가 등록된 이름으로 나오고, 스킬 2 는 세 물결 (0.4 + 0.3 + 0.3 배) 로 친다.
+        Player.LoadScene("CharMake");
+        new GameObject("Stage").AddComponent<csStage>();
+        csActor2 vera = new GameObject("Vera").AddComponent<csActor2>();
+        vera.scrId = "3006";
+        Runtime.Frame();
+        csActor2 target = GameObject.Find("CharMake/Hero0201").GetComponent<csActor2>();
+        string log = Play.Printed(() =>
+        {
+            vera.scr.StartCoroutine(vera.scr.coAttack());
+            Play.RunUntil(() => !Runtime.Busy);
+        });
+        Assert.Contains("effect gun_effect00\n", log);
+
+        int before = target.hp;
+        vera.scr.StartCoroutine(vera.scr.coSkill2(eSkillCallType.Auto));
+        Play.RunUntil(() => !Runtime.Busy);
+        Assert.Equal(before - vera.atk, target.hp);
+    }
+
+    [Fact]
     public void DamageLabelTypesFoldTheHitFlags()
     {
         Assert.Equal(eDamageLabelType.NormalDamage, csDamageLabel.MakeDamageLabelType(false, false, false));
