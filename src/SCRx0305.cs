@@ -102,6 +102,27 @@ public class SCRx0305 : csScrActor
 		
 		eSkillCallType _callType = argIsAuto ? eSkillCallType.AUTO : eSkillCallType.ACTIVE;
 		
+		// Attr 1 to 3 set Skill1, attr 4 and 5 Skill2, before the skill runs: coSkill1 then plays
+		// its own animation and ends idle.
+		switch(actor.attr)
+		{
+		case 1: 
+			RunAni("Skill1");
+			break;		
+		case 2: 
+			RunAni("Skill1");
+			break;			
+		case 3: 
+			RunAni("Skill1");
+			break;
+		case 4: 
+			RunAni("Skill2");
+			break;
+		case 5: 
+			RunAni("Skill2");
+			break;
+		}
+
 		// Every attr from 1 to 5 runs coSkill1; any other value runs nothing.
 		switch(actor.attr)
 		{
@@ -123,27 +144,6 @@ public class SCRx0305 : csScrActor
 			
 		case 5: 
 			yield return StartCoroutine(coSkill1(_callType));
-			break;
-		}
-
-		// This runs after coSkill1 has set the actor idle: attr 1 to 3 then play Skill1, attr 4
-		// and 5 play Skill2, other values play nothing.
-		switch(actor.attr)
-		{
-		case 1: 
-			RunAni("Skill1");
-			break;		
-		case 2: 
-			RunAni("Skill1");
-			break;			
-		case 3: 
-			RunAni("Skill1");
-			break;
-		case 4: 
-			RunAni("Skill2");
-			break;
-		case 5: 
-			RunAni("Skill2");
 			break;
 		}
 	}

@@ -189,6 +189,31 @@ public class SCRx0306 : csScrActor
 		
 		eSkillCallType _callType = argIsAuto ? eSkillCallType.AUTO : eSkillCallType.ACTIVE;
 		
+		// Attr 1 sets Skill2, attr 2 to 5 Skill1, before the chosen skill runs: the skill then plays
+		// its own animation and ends idle.
+		switch(actor.attr)
+		{
+		case 1: 
+			RunAni("Skill2");
+			break;
+			
+		case 2: 
+			RunAni("Skill1");
+			break;
+			
+		case 3: 
+			RunAni("Skill1");
+			break;
+			
+		case 4: 
+			RunAni("Skill1");
+			break;
+			
+		case 5: 
+			RunAni("Skill1");
+			break;
+		}
+
 		// Odd attr (1, 3, 5) runs coSkill2 and even attr (2, 4) runs coSkill3.
 		switch(actor.attr)
 		{
@@ -210,31 +235,6 @@ public class SCRx0306 : csScrActor
 			
 		case 5: 
 			yield return StartCoroutine(coSkill2(_callType));
-			break;
-		}
-
-		// Runs after the chosen skill has set the actor idle: attr 1 plays Skill2, attr 2 to 5
-		// play Skill1.
-		switch(actor.attr)
-		{
-		case 1: 
-			RunAni("Skill2");
-			break;
-			
-		case 2: 
-			RunAni("Skill1");
-			break;
-			
-		case 3: 
-			RunAni("Skill1");
-			break;
-			
-		case 4: 
-			RunAni("Skill1");
-			break;
-			
-		case 5: 
-			RunAni("Skill1");
 			break;
 		}
 	}

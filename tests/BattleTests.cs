@@ -139,6 +139,26 @@ public class BattleTests : IDisposable
     }
 
     [Fact]
+    public void AnActiveSkillEndsWithTheActorIdle()
+    {
+        // 0305 의 스킬 1 (속성 4), 0306 의 스킬 2 (속성 2): 스킬이 끝나면 대기 동작으로 남는다.
+        Player.LoadScene("CharMake");
+        new GameObject("Stage").AddComponent<csStage>();
+        csActor2 rossa = new GameObject("Rossa").AddComponent<csActor2>();
+        rossa.scrId = "0305";
+        rossa.attr = 4;
+        csActor2 jeje = new GameObject("Jeje").AddComponent<csActor2>();
+        jeje.scrId = "0306";
+        jeje.attr = 2;
+        Runtime.Frame();
+        rossa.scr.StartCoroutine(rossa.scr.coActiveSkill1(true));
+        jeje.scr.StartCoroutine(jeje.scr.coActiveSkill2(true));
+        Play.RunUntil(() => !Runtime.Busy);
+        Assert.Equal("Idle00", rossa.nowAni);
+        Assert.Equal("Idle00", jeje.nowAni);
+    }
+
+    [Fact]
     public void DamageLabelTypesFoldTheHitFlags()
     {
         Assert.Equal(eDamageLabelType.NormalDamage, csDamageLabel.MakeDamageLabelType(false, false, false));
