@@ -50,6 +50,7 @@ public class csDayDungeon_Enemy: MonoBehaviour {
 			_EnemyBtn[i].strParameter = string.Empty;
 			_uitxEnemyFace[i].mainTexture = null;
 			_uilbLevel[i].text = string.Empty;
+			star[i].GradeAlloff();
 		}
 	}
 	

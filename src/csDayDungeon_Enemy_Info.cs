@@ -29,7 +29,7 @@ public class csDayDungeon_Enemy_Info : MonoBehaviour {
 		}
 	}
 	
-	void GradeAlloff()
+	public void GradeAlloff()
 	{
 		for(int i = 0 ; i<_Grade.Length;i++)
 		{

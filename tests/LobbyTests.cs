@@ -90,5 +90,6 @@ public class LobbyTests : IDisposable
         // 적이 적은 스테이지: 남는 칸은 빈 칸이 된다.
         enemy.GetComponent<csDayDungeon_Enemy>().SetDayEnemyInfo("5001", "Week");
         Assert.Equal("130005* 140005 110001 - -", Slots(enemy));
+        Assert.False(enemy.Find("Enemy04/Cha_On/Star/01").gameObject.activeSelf);
     }
 }
